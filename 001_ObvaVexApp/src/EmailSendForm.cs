@@ -20,7 +20,6 @@
     using System.Threading;
     using System.Windows.Forms;
     using Halo.UI.Forms;
-    using Halo.Helper;
     using ObvaVex.Config.User;
     using System.Net.Mail;
     using System.Timers;

@@ -26,7 +26,6 @@ using ObvaVex.Helper;
 using ObvaVex.Logincomp;
 using System.Data.OleDb;
 using System.Data.SQLite;
-using CNPOPSOFT.Controls;
 
 namespace ObvaVex.App
 {
@@ -51,6 +50,30 @@ namespace ObvaVex.App
         Button btn_ExceptEmail;
         Button btn_Except_Path2;
         Button btn_Except_Path1;
+
+        /// <summary>
+        /// The account tab lists every stored MailSet row with Id in the first column, which the
+        /// row-header double-click reads; the template tab does the same for MailTemplate.
+        /// </summary>
+        TabPage tab_Account;
+        DataGridView GridView_Account;
+        DataGridViewTextBoxColumn Column_Account_ID;
+        DataGridViewTextBoxColumn Column_Account_UserName;
+        DataGridViewTextBoxColumn Column_Account_Password;
+        DataGridViewTextBoxColumn Column_Account_SMTP;
+        DataGridViewTextBoxColumn Column_Account_Address;
+        DataGridViewCheckBoxColumn Column_Account_SSL;
+        DataGridViewTextBoxColumn Column_Account_Port;
+        Button btn_Account_Add;
+        Button btn_Account_Import;
+        Button btn_Account_Export;
+        TabPage tab_Template;
+        DataGridView GridView_Template;
+        DataGridViewTextBoxColumn Column_Temp_Id;
+        DataGridViewTextBoxColumn Column_Temp_Name;
+        DataGridViewTextBoxColumn Column_Temp_Content;
+        Button btn_Temp_Add;
+        Button btn_Temp_Import;
 
         /// <summary>
         /// Holds the last account editor opened, so that opening another one closes it first.
@@ -78,6 +101,29 @@ namespace ObvaVex.App
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EmailSetForm));
+            System.Windows.Forms.DataGridViewCellStyle accountHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle accountRowHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle templateHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle templateRowHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            this.tab_Account = new System.Windows.Forms.TabPage();
+            this.btn_Account_Add = new System.Windows.Forms.Button();
+            this.btn_Account_Import = new System.Windows.Forms.Button();
+            this.btn_Account_Export = new System.Windows.Forms.Button();
+            this.GridView_Account = new System.Windows.Forms.DataGridView();
+            this.Column_Account_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Account_UserName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Account_Password = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Account_SMTP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Account_Address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Account_SSL = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column_Account_Port = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tab_Template = new System.Windows.Forms.TabPage();
+            this.btn_Temp_Add = new System.Windows.Forms.Button();
+            this.btn_Temp_Import = new System.Windows.Forms.Button();
+            this.GridView_Template = new System.Windows.Forms.DataGridView();
+            this.Column_Temp_Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Temp_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Temp_Content = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tab_ExceptEmail = new System.Windows.Forms.TabPage();
             this.btn_Except_Path1 = new System.Windows.Forms.Button();
             this.btn_Except_Path2 = new System.Windows.Forms.Button();
@@ -90,6 +136,10 @@ namespace ObvaVex.App
             this.btn_CollectEmail = new System.Windows.Forms.Button();
             this.tab_EmailAll = new System.Windows.Forms.TabControl();
             this.contentPanel.SuspendLayout();
+            this.tab_Account.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.GridView_Account)).BeginInit();
+            this.tab_Template.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.GridView_Template)).BeginInit();
             this.tab_ExceptEmail.SuspendLayout();
             this.tab_IntegerEmails.SuspendLayout();
             this.tab_EmailAll.SuspendLayout();
@@ -102,6 +152,239 @@ namespace ObvaVex.App
             this.contentPanel.ForeColor = System.Drawing.Color.Black;
             this.contentPanel.Location = new System.Drawing.Point(1, 38);
             this.contentPanel.Size = new System.Drawing.Size(898, 537);
+            // 
+            // tab_Account
+            // 
+            this.tab_Account.Controls.Add(this.GridView_Account);
+            this.tab_Account.Controls.Add(this.btn_Account_Export);
+            this.tab_Account.Controls.Add(this.btn_Account_Import);
+            this.tab_Account.Controls.Add(this.btn_Account_Add);
+            this.tab_Account.Location = new System.Drawing.Point(4, 21);
+            this.tab_Account.Name = "tab_Account";
+            this.tab_Account.Padding = new System.Windows.Forms.Padding(3);
+            this.tab_Account.Size = new System.Drawing.Size(884, 509);
+            this.tab_Account.TabIndex = 0;
+            this.tab_Account.Text = "发送账号";
+            this.tab_Account.UseVisualStyleBackColor = true;
+            // 
+            // btn_Account_Add
+            // 
+            this.btn_Account_Add.Location = new System.Drawing.Point(22, 16);
+            this.btn_Account_Add.Name = "btn_Account_Add";
+            this.btn_Account_Add.Size = new System.Drawing.Size(75, 23);
+            this.btn_Account_Add.TabIndex = 0;
+            this.btn_Account_Add.Text = "添加账号";
+            this.btn_Account_Add.UseVisualStyleBackColor = true;
+            this.btn_Account_Add.Click += new System.EventHandler(this.btn_Account_Add_Click);
+            // 
+            // btn_Account_Import
+            // 
+            this.btn_Account_Import.Location = new System.Drawing.Point(110, 16);
+            this.btn_Account_Import.Name = "btn_Account_Import";
+            this.btn_Account_Import.Size = new System.Drawing.Size(75, 23);
+            this.btn_Account_Import.TabIndex = 1;
+            this.btn_Account_Import.Text = "导入账号";
+            this.btn_Account_Import.UseVisualStyleBackColor = true;
+            this.btn_Account_Import.Click += new System.EventHandler(this.btn_Account_Import_Click);
+            // 
+            // btn_Account_Export
+            // 
+            this.btn_Account_Export.Location = new System.Drawing.Point(198, 16);
+            this.btn_Account_Export.Name = "btn_Account_Export";
+            this.btn_Account_Export.Size = new System.Drawing.Size(75, 23);
+            this.btn_Account_Export.TabIndex = 2;
+            this.btn_Account_Export.Text = "导出账号";
+            this.btn_Account_Export.UseVisualStyleBackColor = true;
+            this.btn_Account_Export.Click += new System.EventHandler(this.btn_Account_Export_Click);
+            // 
+            // GridView_Account
+            // 
+            this.GridView_Account.AllowUserToAddRows = false;
+            this.GridView_Account.AllowUserToDeleteRows = false;
+            this.GridView_Account.BackgroundColor = System.Drawing.Color.White;
+            accountHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            accountHeaderStyle.BackColor = System.Drawing.Color.FromArgb(229, 238, 242);
+            accountHeaderStyle.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            accountHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            accountHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            accountHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            accountHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.GridView_Account.ColumnHeadersDefaultCellStyle = accountHeaderStyle;
+            this.GridView_Account.ColumnHeadersHeight = 25;
+            this.GridView_Account.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Column_Account_ID,
+            this.Column_Account_UserName,
+            this.Column_Account_Password,
+            this.Column_Account_SMTP,
+            this.Column_Account_Address,
+            this.Column_Account_SSL,
+            this.Column_Account_Port});
+            this.GridView_Account.EnableHeadersVisualStyles = false;
+            this.GridView_Account.Location = new System.Drawing.Point(22, 54);
+            this.GridView_Account.MultiSelect = false;
+            this.GridView_Account.Name = "GridView_Account";
+            this.GridView_Account.ReadOnly = true;
+            accountRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            accountRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            accountRowHeaderStyle.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            accountRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            accountRowHeaderStyle.SelectionBackColor = System.Drawing.Color.FromArgb(229, 238, 242);
+            accountRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            accountRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.GridView_Account.RowHeadersDefaultCellStyle = accountRowHeaderStyle;
+            this.GridView_Account.RowTemplate.Height = 23;
+            this.GridView_Account.Size = new System.Drawing.Size(835, 436);
+            this.GridView_Account.TabIndex = 3;
+            this.GridView_Account.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Account_RowHeaderMouseDoubleClick);
+            // 
+            // Column_Account_ID
+            // 
+            this.Column_Account_ID.DataPropertyName = "Id";
+            this.Column_Account_ID.HeaderText = "ID";
+            this.Column_Account_ID.Name = "Column_Account_ID";
+            this.Column_Account_ID.ReadOnly = true;
+            this.Column_Account_ID.Width = 50;
+            // 
+            // Column_Account_UserName
+            // 
+            this.Column_Account_UserName.DataPropertyName = "UserName";
+            this.Column_Account_UserName.HeaderText = "登录名";
+            this.Column_Account_UserName.Name = "Column_Account_UserName";
+            this.Column_Account_UserName.ReadOnly = true;
+            // 
+            // Column_Account_Password
+            // 
+            this.Column_Account_Password.DataPropertyName = "Password";
+            this.Column_Account_Password.HeaderText = "密码";
+            this.Column_Account_Password.Name = "Column_Account_Password";
+            this.Column_Account_Password.ReadOnly = true;
+            // 
+            // Column_Account_SMTP
+            // 
+            this.Column_Account_SMTP.DataPropertyName = "SMTP";
+            this.Column_Account_SMTP.HeaderText = "SMTP服务器";
+            this.Column_Account_SMTP.Name = "Column_Account_SMTP";
+            this.Column_Account_SMTP.ReadOnly = true;
+            this.Column_Account_SMTP.Width = 170;
+            // 
+            // Column_Account_Address
+            // 
+            this.Column_Account_Address.DataPropertyName = "EmailAddress";
+            this.Column_Account_Address.HeaderText = "邮箱地址";
+            this.Column_Account_Address.Name = "Column_Account_Address";
+            this.Column_Account_Address.ReadOnly = true;
+            this.Column_Account_Address.Width = 190;
+            // 
+            // Column_Account_SSL
+            // 
+            this.Column_Account_SSL.DataPropertyName = "IsSSL";
+            this.Column_Account_SSL.FalseValue = "0";
+            this.Column_Account_SSL.HeaderText = "启用SSL";
+            this.Column_Account_SSL.Name = "Column_Account_SSL";
+            this.Column_Account_SSL.ReadOnly = true;
+            this.Column_Account_SSL.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Column_Account_SSL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Column_Account_SSL.TrueValue = "1";
+            // 
+            // Column_Account_Port
+            // 
+            this.Column_Account_Port.DataPropertyName = "Port";
+            this.Column_Account_Port.HeaderText = "发送端口";
+            this.Column_Account_Port.Name = "Column_Account_Port";
+            this.Column_Account_Port.ReadOnly = true;
+            // 
+            // tab_Template
+            // 
+            this.tab_Template.Controls.Add(this.GridView_Template);
+            this.tab_Template.Controls.Add(this.btn_Temp_Import);
+            this.tab_Template.Controls.Add(this.btn_Temp_Add);
+            this.tab_Template.Location = new System.Drawing.Point(4, 21);
+            this.tab_Template.Name = "tab_Template";
+            this.tab_Template.Padding = new System.Windows.Forms.Padding(3);
+            this.tab_Template.Size = new System.Drawing.Size(884, 509);
+            this.tab_Template.TabIndex = 1;
+            this.tab_Template.Text = "邮件模板";
+            this.tab_Template.UseVisualStyleBackColor = true;
+            // 
+            // btn_Temp_Add
+            // 
+            this.btn_Temp_Add.Location = new System.Drawing.Point(22, 16);
+            this.btn_Temp_Add.Name = "btn_Temp_Add";
+            this.btn_Temp_Add.Size = new System.Drawing.Size(75, 23);
+            this.btn_Temp_Add.TabIndex = 0;
+            this.btn_Temp_Add.Text = "添加模板";
+            this.btn_Temp_Add.UseVisualStyleBackColor = true;
+            this.btn_Temp_Add.Click += new System.EventHandler(this.btn_Temp_Add_Click);
+            // 
+            // btn_Temp_Import
+            // 
+            this.btn_Temp_Import.Location = new System.Drawing.Point(110, 16);
+            this.btn_Temp_Import.Name = "btn_Temp_Import";
+            this.btn_Temp_Import.Size = new System.Drawing.Size(75, 23);
+            this.btn_Temp_Import.TabIndex = 1;
+            this.btn_Temp_Import.Text = "导入模板";
+            this.btn_Temp_Import.UseVisualStyleBackColor = true;
+            this.btn_Temp_Import.Click += new System.EventHandler(this.btn_Temp_Import_Click);
+            // 
+            // GridView_Template
+            // 
+            this.GridView_Template.AllowUserToAddRows = false;
+            this.GridView_Template.AllowUserToDeleteRows = false;
+            this.GridView_Template.BackgroundColor = System.Drawing.Color.White;
+            templateHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            templateHeaderStyle.BackColor = System.Drawing.Color.FromArgb(229, 238, 242);
+            templateHeaderStyle.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            templateHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            templateHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            templateHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            templateHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.GridView_Template.ColumnHeadersDefaultCellStyle = templateHeaderStyle;
+            this.GridView_Template.ColumnHeadersHeight = 25;
+            this.GridView_Template.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Column_Temp_Id,
+            this.Column_Temp_Name,
+            this.Column_Temp_Content});
+            this.GridView_Template.EnableHeadersVisualStyles = false;
+            this.GridView_Template.Location = new System.Drawing.Point(22, 54);
+            this.GridView_Template.MultiSelect = false;
+            this.GridView_Template.Name = "GridView_Template";
+            this.GridView_Template.ReadOnly = true;
+            templateRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            templateRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            templateRowHeaderStyle.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            templateRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            templateRowHeaderStyle.SelectionBackColor = System.Drawing.Color.FromArgb(229, 238, 242);
+            templateRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            templateRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.GridView_Template.RowHeadersDefaultCellStyle = templateRowHeaderStyle;
+            this.GridView_Template.RowTemplate.Height = 23;
+            this.GridView_Template.Size = new System.Drawing.Size(835, 436);
+            this.GridView_Template.TabIndex = 2;
+            this.GridView_Template.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Template_RowHeaderMouseDoubleClick);
+            // 
+            // Column_Temp_Id
+            // 
+            this.Column_Temp_Id.DataPropertyName = "Id";
+            this.Column_Temp_Id.HeaderText = "ID";
+            this.Column_Temp_Id.Name = "Column_Temp_Id";
+            this.Column_Temp_Id.ReadOnly = true;
+            this.Column_Temp_Id.Width = 50;
+            // 
+            // Column_Temp_Name
+            // 
+            this.Column_Temp_Name.DataPropertyName = "TempName";
+            this.Column_Temp_Name.HeaderText = "标题";
+            this.Column_Temp_Name.Name = "Column_Temp_Name";
+            this.Column_Temp_Name.ReadOnly = true;
+            this.Column_Temp_Name.Width = 140;
+            // 
+            // Column_Temp_Content
+            // 
+            this.Column_Temp_Content.DataPropertyName = "TempContent";
+            this.Column_Temp_Content.HeaderText = "内容";
+            this.Column_Temp_Content.Name = "Column_Temp_Content";
+            this.Column_Temp_Content.ReadOnly = true;
+            this.Column_Temp_Content.Width = 600;
             // 
             // tab_ExceptEmail
             // 
@@ -208,6 +491,8 @@ namespace ObvaVex.App
             // 
             // tab_EmailAll
             // 
+            this.tab_EmailAll.Controls.Add(this.tab_Account);
+            this.tab_EmailAll.Controls.Add(this.tab_Template);
             this.tab_EmailAll.Controls.Add(this.tab_IntegerEmails);
             this.tab_EmailAll.Controls.Add(this.tab_ExceptEmail);
             this.tab_EmailAll.Location = new System.Drawing.Point(3, 3);
@@ -229,6 +514,10 @@ namespace ObvaVex.App
             this.StatusColor = System.Drawing.Color.Black;
             this.Text = "环球快客2012版 系统邮箱设置";
             this.contentPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.GridView_Account)).EndInit();
+            this.tab_Account.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.GridView_Template)).EndInit();
+            this.tab_Template.ResumeLayout(false);
             this.tab_ExceptEmail.ResumeLayout(false);
             this.tab_ExceptEmail.PerformLayout();
             this.tab_IntegerEmails.ResumeLayout(false);
@@ -744,12 +1033,18 @@ namespace ObvaVex.App
             return Convert.ToString(fieldvalue);
         }
 
+        /// <summary>
+        /// Binds every stored account to the account grid in ascending Id order; the editor calls
+        /// this after a save.
+        /// </summary>
         public void UpdateBoundAccount()
         {
+            GridView_Account.DataSource = new MailSet_Op().Find(null, "Id asc");
         }
 
         public void UpdateBoundTemplate()
         {
+            GridView_Template.DataSource = new MailTemplate_Op().Find(null, "Id asc");
         }
         #endregion
     }

@@ -176,7 +176,7 @@ namespace ObvaVex.App
             // A new full-site engine is created on every submit. The URL and page count go to
             // `CombineSearchUrl`, and `Init` receives the trimmed URL, the filters and
             // `UpdateStatus2` as its progress callback.
-            this.engineFull = Router.InitEngine(EngineType.FullSiteSearch);
+            this.engineFull = Router.InitEngine(EngineType.FullSite);
             this.engineFull.CombineSearchUrl(this.txt_Full_Url.Text, this.txt_Full_Page.Text, null, null, null, null, null, encoding);
             this.engineFull.Init(this.txt_Full_Url.Text.Trim(), list2, null, encoding, true, new SearchHandler.EngineTaskDelegate(this.UpdateStatus2));
             // The submit button stays disabled and shows its "down" image until `UpdateStatus2` or
@@ -384,12 +384,12 @@ namespace ObvaVex.App
             }
             if (enabled)
             {
-                btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\" + imgname + "Normal.bmp")) as Bitmap;
+                btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/" + imgname + "Normal.bmp")) as Bitmap;
                 btn.NormalImage = btn.BackgroundImage;
             }
             else
             {
-                btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\" + imgname + "Down.bmp")) as Bitmap;
+                btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/" + imgname + "Down.bmp")) as Bitmap;
                 btn.NormalImage = btn.BackgroundImage;
             }
         }
@@ -1455,39 +1455,39 @@ namespace ObvaVex.App
             // Each menu button uses the same image for normal and pressed states, with a second
             // "2" file for hover. The search buttons use separate Normal, Move and Down bitmaps,
             // which `ChangeButtonSkin` swaps later.
-            this.Ibtn_EmailSetting.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\MailSet.png")) as Bitmap;
+            this.Ibtn_EmailSetting.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/MailSet.png")) as Bitmap;
             this.Ibtn_EmailSetting.NormalImage = this.Ibtn_EmailSetting.BackgroundImage;
-            this.Ibtn_EmailSetting.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\MailSet2.png")) as Bitmap;
+            this.Ibtn_EmailSetting.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/MailSet2.png")) as Bitmap;
             this.Ibtn_EmailSetting.DownImage = this.Ibtn_EmailSetting.BackgroundImage;
-            this.Ibtn_EmailSend.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\post.png")) as Bitmap;
+            this.Ibtn_EmailSend.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/post.png")) as Bitmap;
             this.Ibtn_EmailSend.NormalImage = this.Ibtn_EmailSend.BackgroundImage;
-            this.Ibtn_EmailSend.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\post2.png")) as Bitmap;
+            this.Ibtn_EmailSend.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/post2.png")) as Bitmap;
             this.Ibtn_EmailSend.DownImage = this.Ibtn_EmailSend.BackgroundImage;
-            this.Ibtn_ExportXls.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ExportXls.png")) as Bitmap;
+            this.Ibtn_ExportXls.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ExportXls.png")) as Bitmap;
             this.Ibtn_ExportXls.NormalImage = this.Ibtn_ExportXls.BackgroundImage;
-            this.Ibtn_ExportXls.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ExportXls2.png")) as Bitmap;
+            this.Ibtn_ExportXls.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ExportXls2.png")) as Bitmap;
             this.Ibtn_ExportXls.DownImage = this.Ibtn_ExportXls.BackgroundImage;
-            this.Ibtn_ExportTxt.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ExportTxt.png")) as Bitmap;
+            this.Ibtn_ExportTxt.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ExportTxt.png")) as Bitmap;
             this.Ibtn_ExportTxt.NormalImage = this.Ibtn_ExportTxt.BackgroundImage;
-            this.Ibtn_ExportTxt.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ExportTxt2.png")) as Bitmap;
+            this.Ibtn_ExportTxt.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ExportTxt2.png")) as Bitmap;
             this.Ibtn_ExportTxt.DownImage = this.Ibtn_ExportTxt.BackgroundImage;
-            this.Ibtn_ImportXls.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ImportXls.png")) as Bitmap;
+            this.Ibtn_ImportXls.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ImportXls.png")) as Bitmap;
             this.Ibtn_ImportXls.NormalImage = this.Ibtn_ImportXls.BackgroundImage;
-            this.Ibtn_ImportXls.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\ImportXls2.png")) as Bitmap;
+            this.Ibtn_ImportXls.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/ImportXls2.png")) as Bitmap;
             this.Ibtn_ImportXls.DownImage = this.Ibtn_ImportXls.BackgroundImage;
-            this.Ibtn_Translate.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\yi.png")) as Bitmap;
+            this.Ibtn_Translate.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/yi.png")) as Bitmap;
             this.Ibtn_Translate.NormalImage = this.Ibtn_Translate.BackgroundImage;
-            this.Ibtn_Translate.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\yi2.png")) as Bitmap;
+            this.Ibtn_Translate.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/yi2.png")) as Bitmap;
             this.Ibtn_Translate.DownImage = this.Ibtn_Translate.BackgroundImage;
-            this.btn_Set_Submit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnNormal.bmp")) as Bitmap;
+            this.btn_Set_Submit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnNormal.bmp")) as Bitmap;
             this.btn_Set_Submit.NormalImage = this.btn_Set_Submit.BackgroundImage;
-            this.btn_Set_Submit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnMove.bmp")) as Bitmap;
-            this.btn_Set_Submit.DownImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnDown.bmp")) as Bitmap;
-            this.btn_Full_Submit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnNormal.bmp")) as Bitmap;
+            this.btn_Set_Submit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnMove.bmp")) as Bitmap;
+            this.btn_Set_Submit.DownImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnDown.bmp")) as Bitmap;
+            this.btn_Full_Submit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnNormal.bmp")) as Bitmap;
             this.btn_Full_Submit.NormalImage = this.btn_Full_Submit.BackgroundImage;
-            this.btn_Full_Submit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnMove.bmp")) as Bitmap;
-            this.btn_Full_Submit.DownImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\SearchBtnDown.bmp")) as Bitmap;
-            this.pictureBox_Logo.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin\Res\Logo.png")) as Bitmap;
+            this.btn_Full_Submit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnMove.bmp")) as Bitmap;
+            this.btn_Full_Submit.DownImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/SearchBtnDown.bmp")) as Bitmap;
+            this.pictureBox_Logo.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/Logo.png")) as Bitmap;
             // Sets the placeholder text. The Enter and Leave handlers and the submit check all
             // compare against this same string.
             this.txt_Set_Keyword.Text = "请输入关键字";

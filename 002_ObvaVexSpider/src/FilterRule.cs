@@ -94,6 +94,10 @@ namespace ObvaVex.Spider
 		/// 不包含
 		/// </summary>
 		Except = 1,
+		/// <summary>
+		/// 邮箱过滤
+		/// </summary>
+		EmailFilter = 2,
 	}
 	/// <summary>
 	/// 过滤规则条件
@@ -108,5 +112,9 @@ namespace ObvaVex.Spider
 		/// 且
 		/// </summary>
 		AND = 1,
+		/// <summary>
+		/// 包含
+		/// </summary>
+		Contain = 2,
 	}
 }

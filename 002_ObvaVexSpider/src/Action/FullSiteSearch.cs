@@ -153,7 +153,7 @@ namespace ObvaVex.Spider.Action
 				// The record key is the page's scheme and host, so every page of one site merges
 				// into one customer.
 				string website = Router.FetchDomain(queryParam.Url);
-				string email = "kkkkk@fullsite.ccc";
+				string email = (_analyzeNormal as NormalAnalyze).GetEmailAddress(html, _filterRules);
 				string tel = (_analyzeNormal as NormalAnalyze).GetTels(html);
                 string address = "xxx@kkkkk.kk";
 				email = (_analyzeNormal as NormalAnalyze).RemoveDoubleEmail(email);

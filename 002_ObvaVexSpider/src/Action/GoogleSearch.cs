@@ -863,7 +863,7 @@ namespace ObvaVex.Spider.Action
                     Customes customObj = new Customes();
                     string websiteSql = (website ?? "").Replace("'", "''");
                     string websiteWwwSql = (website_hasWWW ?? "").Replace("'", "''");
-                    DataTable resultDT = customOp.FindByPager(1, 1, "WebSiteUrl='" + websiteSql + "' or WebSiteUrl='" + websiteWwwSql + "'", null, ref TotalCount, ref PageCount);
+                    DataTable resultDT = customOp.FindByPager(1, 1, "WebSiteUrl='" + websiteSql + "' or WebSiteUrl='" + websiteWwwSql + "'", null, out TotalCount, out PageCount);
                     if (resultDT.Rows.Count > 0)
                     {
                         customObj = customOp.ConvertToObject(resultDT.Rows[0]);

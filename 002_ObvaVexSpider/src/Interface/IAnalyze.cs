@@ -3,8 +3,6 @@
  */
 using System.Collections.Generic;
 
-using MyHtmlParser;
-using MyHelper.MyURL;
 
 namespace ObvaVex.Spider.Interface
 {

@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Net;
 
-using SpiderApp;
-using MyHelper.MyURL;
 
 namespace ObvaVex.Spider.Interface
 {
