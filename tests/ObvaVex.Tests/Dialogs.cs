@@ -103,9 +103,19 @@ namespace ObvaVex.Tests
             return done();
         }
 
-        private static object Field(object obj, Type type, string name)
+        /// <summary>
+        /// The private field `name` of `obj`, such as a form's control.
+        /// </summary>
+        public static T Get<T>(object obj, string name)
         {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+            for (Type type = obj.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return (T)field.GetValue(obj);
+                }
+            }
         }
 
         private static void Answer()
@@ -113,16 +123,16 @@ namespace ObvaVex.Tests
             foreach (Form form in ToList())
             {
                 string kind = form.GetType().Name;
-                Button[] buttons = kind == "MessageBoxForm" ? (Button[])Field(form, form.GetType(), "buttons") : null;
+                Button[] buttons = kind == "MessageBoxForm" ? Get<Button[]>(form, "buttons") : null;
                 if (buttons != null && buttons[0] != null && form.Visible && _answered.Add(form))
                 {
-                    Messages.Add((string)Field(form, form.GetType(), "msgbox_text"));
+                    Messages.Add(Get<string>(form, "msgbox_text"));
                     form.BeginInvoke(new MethodInvoker(buttons[0].PerformClick));
                 }
                 else if (kind == "DialogForm" && form.Visible && Files.Count > 0)
                 {
-                    FileDialog dialog = (FileDialog)Field(form, form.GetType(), "owner");
-                    ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = Files.Dequeue();
+                    FileDialog dialog = Get<FileDialog>(form, "owner");
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
                     typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 }
             }
