@@ -905,6 +905,7 @@ namespace ObvaVex.App
             this.panel_Right.Name = "panel_Right";
             this.panel_Right.Size = new System.Drawing.Size(744, 472);
             this.panel_Right.TabIndex = 4;
+            this.panel_Right.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Right_Paint);
             // 
             // panel1
             // 
