@@ -133,7 +133,12 @@ namespace ObvaVex.Tests
                 {
                     FileDialog dialog = Get<FileDialog>(form, "owner");
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    // Posted, not run inside this tick, so that a message box it opens (such as
+                    // the question before overwriting a file) is answered by later ticks.
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    }));
                 }
             }
         }
