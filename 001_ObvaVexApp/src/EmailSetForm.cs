@@ -233,9 +233,12 @@ namespace ObvaVex.App
             accountRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.GridView_Account.RowHeadersDefaultCellStyle = accountRowHeaderStyle;
             this.GridView_Account.RowTemplate.Height = 23;
+            this.GridView_Account.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridView_Account.Size = new System.Drawing.Size(835, 436);
             this.GridView_Account.TabIndex = 3;
-            this.GridView_Account.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Account_RowHeaderMouseDoubleClick);
+            // Mono raises no row-header mouse events; CellMouseDoubleClick comes for the row header
+            // too on .NET (column -1) and for the cells on both.
+            this.GridView_Account.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Account_RowHeaderMouseDoubleClick);
             // 
             // Column_Account_ID
             // 
@@ -358,9 +361,12 @@ namespace ObvaVex.App
             templateRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.GridView_Template.RowHeadersDefaultCellStyle = templateRowHeaderStyle;
             this.GridView_Template.RowTemplate.Height = 23;
+            this.GridView_Template.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridView_Template.Size = new System.Drawing.Size(835, 436);
             this.GridView_Template.TabIndex = 2;
-            this.GridView_Template.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Template_RowHeaderMouseDoubleClick);
+            // Mono raises no row-header mouse events; CellMouseDoubleClick comes for the row header
+            // too on .NET (column -1) and for the cells on both.
+            this.GridView_Template.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_Template_RowHeaderMouseDoubleClick);
             // 
             // Column_Temp_Id
             // 

@@ -174,6 +174,17 @@ namespace ObvaVex.Tests
                 .Invoke(form, new object[] { view, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
         }
 
+        /// <summary>
+        /// A path for a file that a save dialog writes; an existing file would make the dialog ask
+        /// before overwriting it.
+        /// </summary>
+        private static string NewFile(string name)
+        {
+            string path = TempFile(name);
+            File.Delete(path);
+            return path;
+        }
+
         private static string TempFile(string name, params string[] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), "obvavex-mail", name);
@@ -253,8 +264,7 @@ namespace ObvaVex.Tests
             {
                 EmailSetForm form = SetForm();
                 new MailSet_Op().InsertObject(new MailSet { UserName = "info", Password = "pw", SMTP = "smtp.qq.com", EmailAddress = "info@qq.com", IsSSL = "1", Port = "465" });
-                string xls = Path.Combine(Path.GetTempPath(), "obvavex-accounts.xls");
-                File.Delete(xls);
+                string xls = NewFile("accounts.xls");
                 Dialogs.Start();
                 Dialogs.Files.Enqueue(xls);
                 Dialogs.Click(form, "btn_Account_Export_Click");
@@ -280,7 +290,8 @@ namespace ObvaVex.Tests
                 string html = TempFile("Fair.html", "<p>fair</p>");
                 string txt = TempFile("Plain.txt", "plain text");
                 Dialogs.Start();
-                Dialogs.Files.Enqueue(htm + "|" + html + "|" + txt);
+                // The open dialog takes several files as quoted names.
+                Dialogs.Files.Enqueue("\"" + htm + "\" \"" + html + "\" \"" + txt + "\"");
                 Dialogs.Click(form, "btn_Temp_Import_Click");
                 Dialogs.Stop();
                 Assert.Equal(new[] { "导入邮件模板成功" }, Dialogs.Messages);
@@ -297,11 +308,11 @@ namespace ObvaVex.Tests
             Dialogs.Run(delegate
             {
                 EmailSetForm form = SetForm();
-                string output = Path.Combine(Path.GetTempPath(), "obvavex-merged.txt");
+                string output = NewFile("merged.txt");
                 Dialogs.Start();
-                Dialogs.Files.Enqueue(TempFile("obvavex-merge1.txt", "a@x.de", "", " B@x.de "));
+                Dialogs.Files.Enqueue(TempFile("merge1.txt", "a@x.de", "", " B@x.de "));
                 Dialogs.Click(form, "btn_AddAttach_Click");
-                Dialogs.Files.Enqueue(TempFile("obvavex-merge2.txt", "b@x.de", "c@x.de"));
+                Dialogs.Files.Enqueue(TempFile("merge2.txt", "b@x.de", "c@x.de"));
                 Dialogs.Click(form, "btn_AddAttach_Click");
                 Dialogs.Files.Enqueue(output);
                 Dialogs.Click(form, "btn_CollectEmail_Click");
@@ -318,11 +329,11 @@ namespace ObvaVex.Tests
             Dialogs.Run(delegate
             {
                 EmailSetForm form = SetForm();
-                string output = Path.Combine(Path.GetTempPath(), "obvavex-removed.txt");
+                string output = NewFile("removed.txt");
                 Dialogs.Start();
-                Dialogs.Files.Enqueue(TempFile("obvavex-target.txt", "A@x.de", "b@x.de", "c@x.de", "a@x.de"));
+                Dialogs.Files.Enqueue(TempFile("target.txt", "A@x.de", "b@x.de", "c@x.de", "a@x.de"));
                 Dialogs.Click(form, "btn_Except_Path1_Click");
-                Dialogs.Files.Enqueue(TempFile("obvavex-except.txt", "B@X.DE"));
+                Dialogs.Files.Enqueue(TempFile("except.txt", "B@X.DE"));
                 Dialogs.Click(form, "btn_Except_Path2_Click");
                 Dialogs.Files.Enqueue(output);
                 Dialogs.Click(form, "btn_ExceptEmail_Click");
@@ -379,43 +390,36 @@ namespace ObvaVex.Tests
         [Fact]
         public void RotatingSendUsesEachAccountUpToItsQuota()
         {
-            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MailConfig.xml");
-            string shipped = File.ReadAllText(config);
-            File.WriteAllText(config, "<MailConfig><Default EmailPerDay=\"50\" /><Mail Domain=\"one.test\" EmailPerDay=\"2\" /></MailConfig>");
-            try
+            Dialogs.Run(delegate
             {
-                Dialogs.Run(delegate
+                // Both senders are at a domain without an entry of its own, so each may send the
+                // default 50 mails: the first takes 50 of the 51 addresses, the second the last.
+                string[] to = Enumerable.Range(0, 51).Select(i => "x" + i.ToString("00") + "@kunde.de").ToArray();
+                EmailSendForm form = SendForm(new[] { "a@firma.de", "b@firma.de" }, string.Join(",", to));
+                string attach = TempFile("Katalog.txt", "Katalog 2012");
+                Dialogs.Start();
+                Dialogs.Files.Enqueue(attach);
+                Dialogs.Click(form, "btn_AddAttach_Click");
+                Dialogs.Click(form, "btn_SendMail_Click");
+                Assert.True(Dialogs.Wait(() => Label(form, "label_SentNum") == "51", 20));
+                Dialogs.Stop();
+                Assert.Equal("51", Label(form, "label_AllNum"));
+                Assert.Equal("0", Label(form, "label_FailNum"));
+                Assert.Equal(new[] { "您正在用邮箱列表发邮件" }, Dialogs.Messages);
+                List<Received> mails;
+                lock (_mails)
                 {
-                    EmailSendForm form = SendForm(new[] { "a@one.test", "b@one.test" }, "x1@kunde.de,X2@kunde.de", "x3@kunde.de");
-                    string attach = TempFile("Katalog.txt", "Katalog 2012");
-                    Dialogs.Start();
-                    Dialogs.Files.Enqueue(attach);
-                    Dialogs.Click(form, "btn_AddAttach_Click");
-                    Dialogs.Click(form, "btn_SendMail_Click");
-                    Assert.True(Dialogs.Wait(() => Label(form, "label_SentNum") == "3", 20));
-                    Dialogs.Stop();
-                    Assert.Equal("3", Label(form, "label_AllNum"));
-                    Assert.Equal("0", Label(form, "label_FailNum"));
-                    Assert.Equal(new[] { "您正在用邮箱列表发邮件" }, Dialogs.Messages);
-                    List<Received> mails;
-                    lock (_mails)
-                    {
-                        mails = _mails.OrderBy(m => m.To).ToList();
-                    }
-                    Assert.Equal(new[] { "a@one.test>x1@kunde.de", "a@one.test>x2@kunde.de", "b@one.test>x3@kunde.de" }, mails.Select(m => m.From + ">" + m.To));
-                    Assert.Contains("Subject: First offer\r\n", mails[0].Data);
-                    Assert.Equal("<p>Erstes Angebot</p>", Part(mails[0].Data, "text/html"));
-                    Assert.Contains("Subject: Second offer\r\n", mails[1].Data);
-                    Assert.Equal("<p>Zweites Angebot</p>", Part(mails[1].Data, "text/html"));
-                    Assert.Contains("Subject: First offer\r\n", mails[2].Data);
-                    Assert.All(mails, m => Assert.Equal("Katalog 2012" + Environment.NewLine, Part(m.Data, "filename=Katalog.txt")));
-                    form.Close();
-                });
-            }
-            finally
-            {
-                File.WriteAllText(config, shipped);
-            }
+                    mails = _mails.OrderBy(m => m.To).ToList();
+                }
+                Assert.Equal(to.Select((t, i) => (i < 50 ? "a@firma.de>" : "b@firma.de>") + t), mails.Select(m => m.From + ">" + m.To));
+                Assert.Contains("Subject: First offer\r\n", mails[0].Data);
+                Assert.Equal("<p>Erstes Angebot</p>", Part(mails[0].Data, "text/html"));
+                Assert.Contains("Subject: Second offer\r\n", mails[1].Data);
+                Assert.Equal("<p>Zweites Angebot</p>", Part(mails[1].Data, "text/html"));
+                Assert.Contains("Subject: First offer\r\n", mails[50].Data);
+                Assert.All(mails, m => Assert.Equal("Katalog 2012" + Environment.NewLine, Part(m.Data, "filename=Katalog.txt")));
+                form.Close();
+            });
         }
 
         [Fact]
@@ -429,7 +433,7 @@ namespace ObvaVex.Tests
                 typeof(EmailSendForm).GetMethod("GridView_Account_RowHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { grid, new DataGridViewCellMouseEventArgs(-1, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 Dialogs.Get<CheckedListBox>(form, "cbl_AccountUseType").SelectedIndex = 1;
-                string failed = Path.Combine(Path.GetTempPath(), "obvavex-failed.txt");
+                string failed = NewFile("failed.txt");
                 Dialogs.Start();
                 Dialogs.Click(form, "btn_SendMail_Click");
                 Assert.True(Dialogs.Wait(() => Label(form, "label_SentNum") == "2" && Label(form, "label_FailNum") == "1", 20));
