@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -24,18 +25,22 @@ namespace ObvaVex.Tests
 {
     public class SpiderTests
     {
-        private static bool _served;
+        private static int _port;
 
         public SpiderTests()
         {
-            if (!_served)
+            if (_port == 0)
             {
+                // A port that is free now, for the server of this test run alone.
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                _port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
                 MethodInfo main = Type.GetType("WebServer.Program, WebServer").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-                new Thread(delegate () { main.Invoke(null, new object[] { new[] { "18089" } }); }) { IsBackground = true }.Start();
+                new Thread(delegate () { main.Invoke(null, new object[] { new[] { _port.ToString() } }); }) { IsBackground = true }.Start();
                 Thread.Sleep(500);
-                _served = true;
             }
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18089");
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + _port);
             new Customes_Op().DeleteLines("1=1");
         }
 
