@@ -115,12 +115,7 @@ namespace ObvaVex.Tests
             crawl.CombineSearchUrl("http://www.atlas-pumps.com/", "", null, null, null, null, null, Encoding.UTF8);
             List<FilterRule> rules = new List<FilterRule> { new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "Support@") };
             crawl.Init("http://www.atlas-pumps.com/", rules, null, Encoding.UTF8, true, s => { lock (status) status.Add(s); });
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!status.Contains("Finish") && DateTime.Now < end)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.Contains("Finish", status);
+            Assert.True(Dialogs.Wait(() => status.Contains("Finish"), 60));
             Dictionary<string, string> stored = Stored();
             Assert.Equal(new[] { "http://www.atlas-pumps.com" }, stored.Keys);
             Assert.Equal(new[] { "careers@atlas-pumps.com", "export@atlas-pumps.com", "info@atlas-pumps.com", "sales@atlas-pumps.com" },
