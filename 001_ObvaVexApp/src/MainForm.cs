@@ -162,12 +162,12 @@ namespace ObvaVex.App
             }
 
             // Builds one e-mail "contains" filter rule from each comma-separated entry in the
-            // advanced exclusion box.
+            // full-site exclusion box.
             List<FilterRule> list2 = new List<FilterRule>();
-            if (!string.IsNullOrEmpty(this.txt_SetAdv_EmailExcept.Text))
+            if (!string.IsNullOrEmpty(this.txt_Full_Except.Text))
             {
                 char[] separator = new char[] { ',' };
-                foreach (string str2 in this.txt_SetAdv_EmailExcept.Text.Trim().Replace("，", "").Split(separator))
+                foreach (string str2 in this.txt_Full_Except.Text.Trim().Replace("，", "").Split(separator))
                 {
                     list2.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, str2.Trim()));
                 }

@@ -1,7 +1,7 @@
 /*
  * The search tasks against the stand-in web server (stubs/WebServer), reached the way the program
  * reaches the internet, through a proxy: the keyword search started from the main window, its stop
- * and its empty-keyword check, the full-site crawl started as btn_Full_Submit_Click starts it, the
+ * and its empty-keyword check, the full-site crawl started by btn_Full_Submit_Click, the
  * merge of a site saved twice, and the e-mail exclusion rules.
  */
 using System;
@@ -110,15 +110,19 @@ namespace ObvaVex.Tests
         [Fact]
         public void FullSiteCrawlStoresOneRecordWithTheSitesAddressesButExcludedOnes()
         {
-            List<string> status = new List<string>();
-            ISearch crawl = Router.InitEngine(EngineType.FullSite);
-            crawl.CombineSearchUrl("http://www.atlas-pumps.com/", "", null, null, null, null, null, Encoding.UTF8);
-            List<FilterRule> rules = new List<FilterRule> { new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "Support@") };
-            crawl.Init("http://www.atlas-pumps.com/", rules, null, Encoding.UTF8, true, s => { lock (status) status.Add(s); });
-            Assert.True(Dialogs.Wait(() => status.Contains("Finish"), 60));
+            Dialogs.Run(delegate
+            {
+                MainForm main = MainFormTests.Main();
+                Dialogs.Get<TextBox>(main, "txt_Full_Url").Text = "http://www.atlas-pumps.com/";
+                Dialogs.Get<TextBox>(main, "txt_Full_Page").Text = "";
+                Dialogs.Get<TextBox>(main, "txt_Full_Except").Text = "Support@,careers";
+                Dialogs.Get<TextBox>(main, "txt_SetAdv_EmailExcept").Text = "export";
+                Dialogs.Click(main, "btn_Full_Submit_Click");
+                Assert.True(Dialogs.Wait(() => Dialogs.Get<ISearch>(main, "engineFull") == null, 60));
+            });
             Dictionary<string, string> stored = Stored();
             Assert.Equal(new[] { "http://www.atlas-pumps.com" }, stored.Keys);
-            Assert.Equal(new[] { "careers@atlas-pumps.com", "export@atlas-pumps.com", "info@atlas-pumps.com", "sales@atlas-pumps.com" },
+            Assert.Equal(new[] { "export@atlas-pumps.com", "info@atlas-pumps.com", "sales@atlas-pumps.com" },
                 stored["http://www.atlas-pumps.com"].Split(',').OrderBy(e => e));
         }
 
