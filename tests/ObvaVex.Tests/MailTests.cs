@@ -1,10 +1,10 @@
 /*
  * The mail windows' jobs: in EmailSetForm adding and editing sender accounts and templates through
- * their editors, exporting the accounts to .xls, importing templates from files, merging address
- * files and removing listed addresses; in EmailSendForm checking the accounts' capacity, sending to
- * every stored address by rotating accounts or through one chosen company mailbox, and exporting
- * the failed addresses. The mails go to a small SMTP server on 127.0.0.1 that this file starts; it
- * refuses every recipient whose address begins with "bad".
+ * their editors, exporting the accounts to .xls and importing them back, importing templates from
+ * files, merging address files and removing listed addresses; in EmailSendForm checking the
+ * accounts' capacity, sending to every stored address by rotating accounts or through one chosen
+ * company mailbox, and exporting the failed addresses. The mails go to a small SMTP server on
+ * 127.0.0.1 that this file starts; it refuses every recipient whose address begins with "bad".
  */
 using System;
 using System.Collections.Generic;
@@ -258,7 +258,7 @@ namespace ObvaVex.Tests
         }
 
         [Fact]
-        public void AccountExportWritesTheAccountsToXls()
+        public void AccountExportWritesTheAccountsToXlsAndImportAddsThemAgain()
         {
             Dialogs.Run(delegate
             {
@@ -276,6 +276,39 @@ namespace ObvaVex.Tests
                     Assert.Equal("登录名,密码,SMTP服务器,邮箱地址,启用SSL,发送端口", string.Join(",", sheet.GetRow(0).Cells.Select(c => c.ToString())));
                     Assert.Equal("info,pw,smtp.qq.com,info@qq.com,1,465", string.Join(",", sheet.GetRow(1).Cells.Select(c => c.ToString())));
                 }
+
+                Dialogs.Start();
+                Dialogs.Files.Enqueue(xls);
+                Dialogs.Click(form, "btn_Account_Import_Click");
+                Dialogs.Stop();
+                Assert.Equal("导入邮箱成功", Dialogs.Messages[Dialogs.Messages.Count - 1]);
+                Assert.Equal(2, new MailSet_Op().Find("UserName='info' AND Password='pw' AND SMTP='smtp.qq.com' AND EmailAddress='info@qq.com' AND IsSSL='1' AND Port='465'", null).Rows.Count);
+                Assert.Equal(2, Dialogs.Get<DataGridView>(form, "GridView_Account").Rows.Count);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void AccountImportOfAWorkbookWithoutTheSheetFailsAndTheProgramGoesOn()
+        {
+            Dialogs.Run(delegate
+            {
+                EmailSetForm form = SetForm();
+                string xls = NewFile("other.xls");
+                HSSFWorkbook book = new HSSFWorkbook();
+                book.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("登录名");
+                using (FileStream fs = File.Create(xls))
+                {
+                    book.Write(fs);
+                }
+                Dialogs.Start();
+                Dialogs.Files.Enqueue(xls);
+                Dialogs.Click(form, "btn_Account_Import_Click");
+                Dialogs.Stop();
+                Assert.Equal(new[] { "导入邮箱失败" }, Dialogs.Messages);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(0, new MailSet_Op().Find(null, null).Rows.Count);
                 form.Close();
             });
         }

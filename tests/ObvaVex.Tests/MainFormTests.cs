@@ -2,7 +2,7 @@
  * The main window's jobs, reached through the program's own start path (LoginForm, then the
  * MainForm it shows) over the database that the data layer creates: the paged list with its counts
  * and e-mail tooltip, deleting the checked rows, clearing all, the text export and import, the
- * Excel export, and the search tab's country and language lists.
+ * Excel export and import, and the search tab's country and language lists.
  */
 using System;
 using System.Data;
@@ -166,7 +166,7 @@ namespace ObvaVex.Tests
         }
 
         [Fact]
-        public void ExcelExportWritesTheFilteredRecords()
+        public void ExcelExportWritesTheFilteredRecordsAndExcelImportReadsThemBack()
         {
             Dialogs.Run(delegate
             {
@@ -186,6 +186,15 @@ namespace ObvaVex.Tests
                     Assert.Equal("Firma 2", sheet.GetRow(1).GetCell(0).StringCellValue);
                     Assert.Null(sheet.GetRow(2));
                 }
+
+                Dialogs.Start();
+                Dialogs.Files.Enqueue(xls);
+                Dialogs.Click(Main(), "Ibtn_ImportXls_Click");
+                Dialogs.Stop();
+                Assert.Equal("导入邮箱成功", Dialogs.Messages[Dialogs.Messages.Count - 1]);
+                DataRow imported = new Customes_Op().Find("WebSiteUrl='www.site2.de'", "Id").Rows[1];
+                Assert.Equal("Firma 2,Info@site2.de,sales@site2.de", imported["CompanyName"] + "," + imported["Emails"]);
+                Assert.Equal("4", Text("label_RecordCount"));
             });
         }
 
