@@ -1,7 +1,8 @@
 /*
  * Pulls contact details from a page's HTML: the title text as a company name, the first absolute
  * http link holding a configured contact keyword, and a comma-terminated list of email addresses
- * that no e-mail filter rule excludes. Email extraction keeps duplicates, and RemoveDoubleEmail rebuilds such a list with each address
+ * that no e-mail filter rule excludes. Email extraction keeps duplicates, and RemoveDoubleEmail
+ * rebuilds such a list with each address
  * once. The address and telephone getters return an empty string.
  */
 using System;
@@ -125,14 +126,8 @@ namespace ObvaVex.Spider
                     continue;
                 // An e-mail rule drops an address that contains its value, whatever the case; a
                 // rule with an empty value drops nothing.
-                bool excluded = false;
-                foreach (FilterRule rule in filterRules)
-                {
-                    if (rule.Type == FilterType.EmailFilter && rule.Condition == FilterCondition.Contain
-                        && !string.IsNullOrEmpty(rule.FilterValue) && mailboxtemp.ToLower().Contains(rule.FilterValue.ToLower()))
-                        excluded = true;
-                }
-                if (excluded)
+                if (filterRules.Exists(rule => rule.Type == FilterType.EmailFilter && rule.Condition == FilterCondition.Contain
+                        && !string.IsNullOrEmpty(rule.FilterValue) && mailboxtemp.ToLower().Contains(rule.FilterValue.ToLower())))
                     continue;
                 mailboxs += mailboxtemp;
                 mailboxs += ",";
