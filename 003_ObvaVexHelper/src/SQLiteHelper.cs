@@ -190,12 +190,12 @@ namespace ObvaVex.Helper
                         // command keeps its default type of Text.
                         Comm = new SQLiteCommand(commandTextOrProcedureName, Conn);
                         Conn.Open();
-                        // When the first call returns a value, the statement runs a second time to
-                        // read it, so any side effects happen twice. A database NULL comes back as
-                        // DBNull, whose text is "".
-                        if (Comm.ExecuteScalar() != null)
+                        // The statement runs once and its value is kept. A database NULL comes
+                        // back as DBNull, whose text is "".
+                        object value = Comm.ExecuteScalar();
+                        if (value != null)
                         {
-                            str = Comm.ExecuteScalar().ToString();
+                            str = value.ToString();
                         }
                         return str;
                     }
@@ -217,9 +217,10 @@ namespace ObvaVex.Helper
                     // before this call.
                     OpenConn();
                     Comm = BuildSqlCommand(commandTextOrProcedureName, commandType);
-                    if (Comm.ExecuteScalar() != null)
+                    object value = Comm.ExecuteScalar();
+                    if (value != null)
                     {
-                        str = Comm.ExecuteScalar().ToString();
+                        str = value.ToString();
                     }
                     return str;
                 }
@@ -254,9 +255,10 @@ namespace ObvaVex.Helper
                         // is needed at that point.
                         Comm = BuildSqlCommand(commandTextOrProcedureName, parameters, commandType, Conn);
                         Conn.Open();
-                        if (Comm.ExecuteScalar() != null)
+                        object value = Comm.ExecuteScalar();
+                        if (value != null)
                         {
-                            str = Comm.ExecuteScalar().ToString();
+                            str = value.ToString();
                         }
                         return str;
                     }
@@ -276,9 +278,10 @@ namespace ObvaVex.Helper
                 {
                     OpenConn();
                     Comm = BuildSqlCommand(commandTextOrProcedureName, parameters, commandType);
-                    if (Comm.ExecuteScalar() != null)
+                    object value = Comm.ExecuteScalar();
+                    if (value != null)
                     {
-                        str = Comm.ExecuteScalar().ToString();
+                        str = value.ToString();
                     }
                 }
                 catch (Exception err)
@@ -406,12 +409,12 @@ namespace ObvaVex.Helper
         {
             if (isNewConnection)
             {
+                // This connection is not disposed here. CommandBehavior.CloseConnection closes
+                // it when the caller closes the returned reader, so the caller must close or
+                // dispose the reader; when no reader comes back, it is disposed at once.
+                SQLiteConnection Conn = new SQLiteConnection(ConnString);
                 try
                 {
-                    // This connection is not disposed here. CommandBehavior.CloseConnection closes
-                    // it when the caller closes the returned reader, so the caller must close or
-                    // dispose the reader.
-                    SQLiteConnection Conn = new SQLiteConnection(ConnString);
                     Comm = BuildSqlCommand(commandTextOrProcedureName, commandType, Conn);
                     Conn.Open();
                     dr = Comm.ExecuteReader(CommandBehavior.CloseConnection);
@@ -419,6 +422,7 @@ namespace ObvaVex.Helper
                 }
                 catch (Exception err)
                 {
+                    Conn.Dispose();
                     throw err;
                 }
             }
@@ -451,9 +455,9 @@ namespace ObvaVex.Helper
         {
             if (isNewConnection)
             {
+                SQLiteConnection Conn = new SQLiteConnection(ConnString);
                 try
                 {
-                    SQLiteConnection Conn = new SQLiteConnection(ConnString);
                     Comm = BuildSqlCommand(commandTextOrProcedureName, parameters, commandType, Conn);
                     Conn.Open();
                     // The reader is returned directly and not stored in dr, unlike the overload
@@ -462,6 +466,7 @@ namespace ObvaVex.Helper
                 }
                 catch (Exception err)
                 {
+                    Conn.Dispose();
                     throw err;
                 }
             }
@@ -711,6 +716,9 @@ namespace ObvaVex.Helper
                 {
                     try
                     {
+                        // trans is cleared first, so a failed Open or BeginTransaction leaves no
+                        // earlier transaction to roll back.
+                        trans = null;
                         Conn.Open();
                         // Either every command commits together or, on any exception, all of them
                         // roll back.
@@ -727,7 +735,7 @@ namespace ObvaVex.Helper
                     }
                     catch (Exception err)
                     {
-                        trans.Rollback();
+                        if (trans != null) trans.Rollback();
                         throw err;
                     }
                     finally
@@ -740,6 +748,7 @@ namespace ObvaVex.Helper
             {
                 try
                 {
+                    trans = null;
                     OpenConn();
                     trans = Conn.BeginTransaction();
                     foreach (SQLiteCommand cmd in cmdArray)
@@ -754,7 +763,7 @@ namespace ObvaVex.Helper
                 catch (Exception err)
                 {
                     // The exception is rethrown after rollback, so callers still see the failure.
-                    trans.Rollback();
+                    if (trans != null) trans.Rollback();
                     throw err;
                 }
                 finally
@@ -774,9 +783,9 @@ namespace ObvaVex.Helper
             try
             {
                 OpenConn();
-                // SQLite has no stored procedures; the name is sent with
-                // CommandType.StoredProcedure.
-                Comm = BuildSqlCommand(procedureName, parameters, CommandType.StoredProcedure);
+                // SQLite has no stored procedures and its commands take only CommandType.Text, so
+                // the name is run as SQL text with the parameters.
+                Comm = BuildSqlCommand(procedureName, parameters, CommandType.Text);
                 return Comm.ExecuteNonQuery();
             }
             catch (Exception err)

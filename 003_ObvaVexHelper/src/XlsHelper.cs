@@ -33,14 +33,13 @@ namespace ObvaVex.Helper
            //获取文件名    
            xls.FileName = Path.GetFileName(savePath);
            //获取存储路径
-           string saveDir = savePath.Replace(xls.FileName, "");
+           string saveDir = savePath.Substring(0, savePath.Length - xls.FileName.Length);
 
            //判断文件目录是否存在，如果不存在，则创建
            try
            {
-               // saveDir is savePath with every occurrence of the file name removed, e.g.
-               // "D:\Xls\MyXls.xls" gives "D:\Xls\". A directory that merely contains the file
-               // name is also stripped.
+               // saveDir is savePath without the file name at its end, e.g. "D:\Xls\MyXls.xls"
+               // gives "D:\Xls\".
                if (!Directory.Exists(saveDir))
                {
                    Directory.CreateDirectory(saveDir);

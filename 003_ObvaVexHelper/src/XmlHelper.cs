@@ -17,16 +17,15 @@ namespace ObvaVex.Helper
             XmlDocument _XDoc = new XmlDocument();
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
             _XDoc.XmlResolver = null;
-            // A missing file gives null, while an unreadable one falls through to the catch.
+            // A missing file gives null, and so does one that cannot be read or parsed.
             if (!File.Exists(path)) return null;
             try
             {
-                // Parse errors are swallowed, and an empty document is returned instead. Callers
-                // cannot tell this apart from a valid file with no matching nodes.
                 _XDoc.Load(path);
             }
             catch
             {
+                return null;
             }
             return _XDoc;
         }
@@ -222,9 +221,9 @@ namespace ObvaVex.Helper
             // The declared return type is XmlNode, but the document itself is what gets returned.
             XmlNodeList _XNodeList = GetXmlNodeList(_XDoc, _NodePath);
             if (_XNodeList.Count == 0) return _XDoc;
-            // When exactly one node matches the path, it is updated without checking the
-            // attribute.
-            if (_XNodeList.Count == 1)
+            // When exactly one node matches the path and no attribute is given, it is updated
+            // without an attribute check.
+            if (_XNodeList.Count == 1 && (string.IsNullOrEmpty(_AttrName) || string.IsNullOrEmpty(_AttrValue)))
             {
                 XmlNode n = _XNodeList[0];
                 if (_IsCData)
@@ -247,8 +246,8 @@ namespace ObvaVex.Helper
                 }
                 return _XDoc;
             }
-            // When several nodes match, an attribute name and value are required. Only the first
-            // node whose attribute equals the value is updated.
+            // Otherwise an attribute name and value are required. Only the first node whose
+            // attribute equals the value is updated.
             if (string.IsNullOrEmpty(_AttrName) || string.IsNullOrEmpty(_AttrValue)) return _XDoc;
             foreach (XmlNode n in _XNodeList)
             {
