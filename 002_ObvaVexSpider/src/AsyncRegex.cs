@@ -38,8 +38,10 @@ namespace ObvaVex.Spider
         }
         public MatchCollection Matchs(Regex regex, string input)
         {
-            // mc is reset so that a value from an earlier call cannot be returned.
+            // mc and the timeout flag are reset so that a value from an earlier call cannot be
+            // returned.
             this.mc = null;
+            this._isTimeout = false;
             this.sleepCounter = 0;
             AsyncRegex.Reg reg = new AsyncRegex.Reg(regex, input);
             reg.OnMatchComplete += new AsyncRegex.Reg.MatchCompleteHandler(this.MatchCompleteHandler);
@@ -60,8 +62,7 @@ namespace ObvaVex.Spider
                 if (this.sleepCounter * this.sleepInterval >= this._timeout)
                 {
                     t.Abort();
-                    // Matchs never clears this flag, so after one timeout IsTimeout stays true for
-                    // this instance.
+                    // IsTimeout stays true until the next call to Matchs.
                     this._isTimeout = true;
                     return;
                 }

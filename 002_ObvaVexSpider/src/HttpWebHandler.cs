@@ -32,20 +32,25 @@ namespace ObvaVex.Spider
             }
             try
             {
-                Process p = new Process();
-                p.StartInfo.FileName = "cmdhtml.exe";//批处理文件
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardInput = true;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.StartInfo.RedirectStandardError = true;
-                p.StartInfo.CreateNoWindow = true;
-                p.Start();
-                // The URL and then exit are written to the program's input. ReadToEnd blocks until
-                // the program closes its output, and that output is returned as is.
-                p.StandardInput.WriteLine(strUrl);
-                p.StandardInput.WriteLine("exit");
-                string sOut = p.StandardOutput.ReadToEnd();
-                return sOut;
+                using (Process p = new Process())
+                {
+                    p.StartInfo.FileName = "cmdhtml.exe";//批处理文件
+                    p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.RedirectStandardInput = true;
+                    p.StartInfo.RedirectStandardOutput = true;
+                    p.StartInfo.RedirectStandardError = true;
+                    p.StartInfo.CreateNoWindow = true;
+                    p.Start();
+                    // The error stream is read in the background, so a full pipe cannot stall
+                    // the program. The URL and then exit are written to the program's input.
+                    // ReadToEnd blocks until the program closes its output, and that output is
+                    // returned as is.
+                    p.BeginErrorReadLine();
+                    p.StandardInput.WriteLine(strUrl);
+                    p.StandardInput.WriteLine("exit");
+                    string sOut = p.StandardOutput.ReadToEnd();
+                    return sOut;
+                }
             }
             catch (Exception ex)
             {
@@ -58,11 +63,13 @@ namespace ObvaVex.Spider
 			string strResult = "";
 			try
 			{
-				WebClient wClient = new WebClient();
-				wClient.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1;.NET CLR 2.0.50727; .NET CLR 3.0.04506.648; .NET CLR 3.5.21022)");
-				byte[] ByteStrResult = wClient.DownloadData(strUrl);//返回HTML源代码的字符流=HTML文件代码
-				// The bytes are always decoded as UTF-8, whatever charset the page declares.
-				strResult = Encoding.UTF8.GetString(ByteStrResult);
+				using (WebClient wClient = new WebClient())
+				{
+					wClient.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1;.NET CLR 2.0.50727; .NET CLR 3.0.04506.648; .NET CLR 3.5.21022)");
+					byte[] ByteStrResult = wClient.DownloadData(strUrl);//返回HTML源代码的字符流=HTML文件代码
+					// The bytes are always decoded as UTF-8, whatever charset the page declares.
+					strResult = Encoding.UTF8.GetString(ByteStrResult);
+				}
 			}
 			catch (Exception ex)
 			{

@@ -13,7 +13,7 @@ namespace ObvaVex.Spider
     public class Router
     {
         static Regex regError1 = new Regex(@"[^a-zA-Z0-9@_.-]+", RegexOptions.None);
-        static Regex regError2 = new Regex(@"[^a-zA-Z0-9@_.-><;'""!&*()^$#\s]+", RegexOptions.None);
+        static Regex regError2 = new Regex(@"[^a-zA-Z0-9@_.-><;'""!&*()^$#\s-]+", RegexOptions.None);
 
         /// <summary>
         /// 移除错误字符
@@ -22,7 +22,7 @@ namespace ObvaVex.Spider
         {
             // In email mode, one character outside letters, digits, @, _, . and - rejects the
             // whole string as empty. Otherwise each run of characters outside regError2's set is
-            // deleted; for example, "Tel, +1 (555)" becomes "Tel 1 (555)".
+            // deleted; for example, "Tel, +1 (555)" becomes "Tel 1 (555)", and a hyphen stays.
             if (isEmail)
             {
                 if (regError1.IsMatch(str))

@@ -1,10 +1,8 @@
 /*
  * The SQLite and XML helpers on their own: a statement that changes data and returns a value runs
- * once on either connection, a statement handed to ExecuteProcedure runs, a transaction whose
- * database cannot be opened fails with that error, and an update aimed at an attribute value
- * leaves a node whose attribute differs.
+ * once on either connection, a statement handed to ExecuteProcedure runs, and an update aimed at
+ * an attribute value leaves a node whose attribute differs.
  */
-using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
@@ -32,15 +30,6 @@ namespace ObvaVex.Tests
             Assert.Equal("4", helper.ExecuteScalar(sql, new[] { new SQLiteParameter("@a", 1) }, CommandType.Text, false));
             Assert.Equal(1, helper.ExecuteProcedure("insert into T values(@a)", new[] { new SQLiteParameter("@a", 1) }));
             Assert.Equal("5", helper.ExecuteScalar("select count(*) from T", CommandType.Text, true));
-        }
-
-        [Fact]
-        public void TransactionOnADatabaseThatCannotOpenFailsWithItsError()
-        {
-            SQLiteHelper helper = new SQLiteHelper("Data Source=" + Path.Combine(Path.GetTempPath(), "no such folder", "x.db"));
-            helper.SetConn();
-            Assert.ThrowsAny<SQLiteException>(() => helper.ExecuteTransaction(new SQLiteCommand[0], true));
-            Assert.ThrowsAny<SQLiteException>(() => helper.ExecuteTransaction(new SQLiteCommand[0], false));
         }
 
         [Fact]

@@ -2,7 +2,8 @@
  * The search tasks against the stand-in web server (stubs/WebServer), reached the way the program
  * reaches the internet, through a proxy: the keyword search started from the main window, its stop
  * and its empty-keyword check, the full-site crawl started by btn_Full_Submit_Click, the
- * merge of a site saved twice, and the e-mail exclusion rules.
+ * merge of a site saved twice, an entry counted as finished without a link, and the e-mail
+ * exclusion rules.
  */
 using System;
 using System.Collections.Generic;
@@ -135,6 +136,16 @@ namespace ObvaVex.Tests
             Dictionary<string, string> stored = Stored();
             Assert.Equal(new[] { "www.acme.de" }, stored.Keys);
             Assert.Equal("a@acme.de,b@acme.de", stored["www.acme.de"]);
+        }
+
+        [Fact]
+        public void AnEntryWithoutALinkStillCountsAsFinished()
+        {
+            GoogleSearch search = new GoogleSearch();
+            typeof(GoogleSearch).GetMethod("GetCustomInfoAndSave", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(search, new object[] { new ThreadParam("Acme, no link here", null) });
+            Assert.Equal(new[] { "Acme, no link here" },
+                (List<string>)typeof(GoogleSearch).GetField("_finishLinks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(search));
         }
 
         [Fact]

@@ -146,9 +146,9 @@ namespace ObvaVex.Spider.Action
 			ThreadParam queryParam = (ThreadParam)obj;
 			try
 			{
-				// Workers fetch with the system default encoding and the configured proxy, whereas
+				// Workers fetch with the chosen encoding and the configured proxy, whereas
 				// PrepareTask uses the chosen encoding and no proxy.
-				string html = HttpWebHandler.GetHtmlContent(queryParam.Url, Encoding.Default, _proxy);
+				string html = HttpWebHandler.GetHtmlContent(queryParam.Url, _encoding, _proxy);
 				string companyname = (_analyzeNormal as NormalAnalyze).GetCompanyName(html);
 				// The record key is the page's scheme and host, so every page of one site merges
 				// into one customer.
@@ -162,8 +162,8 @@ namespace ObvaVex.Spider.Action
 			}
 			catch { }
 			// The link counts as finished even when the fetch or parsing threw, so the progress
-			// total can still be reached.
-			_finishLinks.Add(queryParam.Url);
+			// total can still be reached. Workers finish links at the same time, hence the lock.
+			lock (_finishLinks) _finishLinks.Add(queryParam.Url);
 		}
 		/// <summary>
 		/// 初始化并开启搜索任务
@@ -207,33 +207,33 @@ namespace ObvaVex.Spider.Action
             // While every discovered link is claimed but start pages remain, the worker waits 500
             // ms and tries again. Once start pages are gone and nothing is left to claim, it
             // returns and its thread ends.
-            if (_taskLinks.Count == _queueLinks.Count && _allUrl.Count != 0)
+            while (true)
             {
-                Thread.Sleep(500);
-                InnerThread();
-            }
-            else
-            {
-                string v = "";
-                int n;
-                int m;
-                lock (_syncGetTask)
+                if (_taskLinks.Count == _queueLinks.Count && _allUrl.Count != 0)
                 {
-                    n = _queueLinks.Count;
-                    m = _taskLinks.Count;
-                    if (n == m)
-                        return;
-                    // Example: with five task links and three claimed, n is 3, so this thread
-                    // takes _taskLinks[3] and records it as claimed before releasing the lock.
-                    v = _taskLinks[n];
-                    _queueLinks.Add(v);
+                    Thread.Sleep(500);
                 }
-                ThreadParam p1 = new ThreadParam(v, _statusDelegate);
-                GetCustomInfoAndSave(p1);
-                // After each link the worker recurses to claim the next one, adding one stack
-                // frame per processed link.
-                Thread.Sleep(5);
-                InnerThread();
+                else
+                {
+                    string v = "";
+                    int n;
+                    int m;
+                    lock (_syncGetTask)
+                    {
+                        n = _queueLinks.Count;
+                        m = _taskLinks.Count;
+                        if (n == m)
+                            return;
+                        // Example: with five task links and three claimed, n is 3, so this thread
+                        // takes _taskLinks[3] and records it as claimed before releasing the lock.
+                        v = _taskLinks[n];
+                        _queueLinks.Add(v);
+                    }
+                    ThreadParam p1 = new ThreadParam(v, _statusDelegate);
+                    GetCustomInfoAndSave(p1);
+                    // After each link the worker loops to claim the next one.
+                    Thread.Sleep(5);
+                }
             }
         }
 
@@ -263,7 +263,6 @@ namespace ObvaVex.Spider.Action
 			}
 			string website = Router.FetchDomain(_allUrl[0].ToLower());
             string htmlO = HttpWebHandler.GetHtmlContent(_allUrl[0], _encoding);
-            _allUrl.RemoveAt(0);
             List<string> urls = _analyze.GetResultUrl(htmlO);
             string urlo;
             foreach (var item in urls)
@@ -288,9 +287,12 @@ namespace ObvaVex.Spider.Action
                     if (d.ToLower().EndsWith(".cn")) continue;
                 }
                 // Links are not deduplicated, so a link found twice, on one page or on two start
-                // pages, is queued and fetched twice.
-                _taskLinks.Add(urlo);
+                // pages, is queued and fetched twice. Workers read the list under the same lock.
+                lock (_syncGetTask) _taskLinks.Add(urlo);
             }
+            // The start page is removed only after its links are added, so neither the workers
+            // nor the timer see an empty list while they are still to come.
+            _allUrl.RemoveAt(0);
             // The pause spaces start-page fetches two seconds apart, and the method then recurses
             // to take the next start page.
             System.Threading.Thread.Sleep(2000);

@@ -26,12 +26,13 @@ namespace ObvaVex.Spider.Action
 		public int GetPageCount(string html, int pagesize)
 		{
 			// Empty input yields 0, a page without the count marker yields 1, and a marker with no
-			// closing </b> after the number yields 0.
+			// <b> or no closing </b> after the number yields 0.
 			if (string.IsNullOrEmpty(html)) return 0;
 			int index = html.IndexOf(@"<td><span class=""csb");
 			if (index == -1) return 1;
 			index += @"<td><span class=""csb".Length;
 			index = html.IndexOf(@"<b>", index);
+			if (index == -1) return 0;
 			index += @"<b>".Length;
 			int index0 = html.IndexOf(@"</b>", index);
 			if (index0 == -1) return 0;

@@ -5,8 +5,9 @@
  * to _taskLinks. Worker threads running InnerThread each claim the next unclaimed entry, pull
  * e-mails out of it through GetCustomInfoAndSave and merge them into the database in SaveCustom. A
  * 5-second timer reports progress, replaces stalled workers, tops up the pool and disposes
- * everything once all work is counted as finished. The link lists are shared across threads, and
- * only claiming a task and saving a record are locked.
+ * everything once all work is counted as finished. The link lists are shared across threads:
+ * adding and claiming a task, counting one finished, the worker activity list and saving a record
+ * are locked.
  */
 using System;
 using System.Collections.Generic;
@@ -107,7 +108,8 @@ namespace ObvaVex.Spider.Action
         private SearchHandler.EngineTaskDelegate _statusDelegate;
 
         /// <summary>
-        /// Serialises task claiming in InnerThread so two workers never take the same index.
+        /// Serialises task claiming in InnerThread so two workers never take the same index, and
+        /// PrepareTask's adds with it.
         /// </summary>
         private object _syncGetTask = new object();
 
@@ -194,6 +196,8 @@ namespace ObvaVex.Spider.Action
                     System.Console.WriteLine("当前活动线程:" + nTreadCount + "/" + _threadPool.Count);
 
                     //遍历线程池，找出60秒内都没有响应的线程，将其删除并重建
+                    // Workers refresh their entries under the same lock.
+                    lock (_threadActive)
                     for (int i = 0; i < nTreadCount; i++)
                     {
                         TimeSpan span = DateTime.Now - _threadActive[i].LastActive;
@@ -211,9 +215,10 @@ namespace ObvaVex.Spider.Action
                                 {
                                     // The stalled worker's entry is counted as finished so
                                     // completion can still be reached. An entry that never claimed
-                                    // anything has CurrentUrl "", which is added once and then
-                                    // counts toward the total.
-                                    if (!_finishLinks.Contains(_threadActive[i].CurrentUrl))
+                                    // anything has CurrentUrl "", which is no task and is not
+                                    // counted.
+                                    lock (_finishLinks)
+                                    if (_threadActive[i].CurrentUrl != "" && !_finishLinks.Contains(_threadActive[i].CurrentUrl))
                                     {
                                         _finishLinks.Add(_threadActive[i].CurrentUrl);
                                     }
@@ -299,7 +304,7 @@ namespace ObvaVex.Spider.Action
                         tat.ThreadId = theSearchThread.ManagedThreadId;
                         tat.LastActive = DateTime.Now;
                         tat.CurrentUrl = "";
-                        this._threadActive.Add(tat);
+                        lock (_threadActive) this._threadActive.Add(tat);
                     }
                 }
             }
@@ -420,7 +425,7 @@ namespace ObvaVex.Spider.Action
                         tat.ThreadId = theSearchThread.ManagedThreadId;
                         tat.LastActive = DateTime.Now;
                         tat.CurrentUrl = "";
-                        this._threadActive.Add(tat);
+                        lock (_threadActive) this._threadActive.Add(tat);
                     }
                     // The timer starts only after all initial workers are running, so stall checks
                     // never see a half-built pool.
@@ -669,11 +674,11 @@ namespace ObvaVex.Spider.Action
         {
             #region "输出文本"
 
+            System.IO.FileStream pFileStream = null;
             try
             {
-                System.IO.FileStream pFileStream = null;
-                // Appends one line to gbs.txt in the working directory. Only FieldAccessException
-                // is caught, so other I/O exceptions reach the caller.
+                // Appends one line to gbs.txt in the working directory. An I/O error is dropped,
+                // and the file is closed either way.
                 pFileStream = new System.IO.FileStream("gbs.txt", System.IO.FileMode.Append);
                 StreamWriter m_streamWriter = new StreamWriter(pFileStream);
                 m_streamWriter.WriteLine(str);
@@ -682,6 +687,13 @@ namespace ObvaVex.Spider.Action
             }
             catch (System.FieldAccessException)
             {
+            }
+            catch (System.IO.IOException)
+            {
+            }
+            finally
+            {
+                if (pFileStream != null) pFileStream.Close();
             }
             #endregion
         }
@@ -792,18 +804,18 @@ namespace ObvaVex.Spider.Action
                             {
                                 // Looks at up to four '@' signs, taking a 40-character window from
                                 // 20 before to 20 after each one. Example: '@' at 100 gives
-                                // characters 80 to 119. If '@' is within 20 characters of either
-                                // end, Substring throws and the outer catch drops this page's
-                                // addresses.
+                                // characters 80 to 119; '@' at 6 gives characters 0 to 25. If '@'
+                                // is within 20 characters of the end, Substring throws and the
+                                // outer catch drops this page's addresses.
                                 linkUrlTemp = linkUrl.Substring(aindex + 20);
-                                linkUrl = linkUrl.Substring(aindex - 20, 40);
+                                linkUrl = linkUrl.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
 
                                 strEmail = _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
                                 aindex = linkUrlTemp.IndexOf("@");
                                 if (aindex > 0)
                                 {
                                     linkUrlTemp2 = linkUrlTemp.Substring(aindex + 20);
-                                    linkUrl = linkUrlTemp.Substring(aindex - 20, 40);
+                                    linkUrl = linkUrlTemp.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
 
                                     // Empty extraction results leave ",," behind, which the
                                     // Replace in the SaveCustom call collapses.
@@ -812,14 +824,14 @@ namespace ObvaVex.Spider.Action
                                     aindex = linkUrlTemp2.IndexOf("@");
                                     if (aindex > 0)
                                     {
-                                        linkUrl = linkUrlTemp2.Substring(aindex - 20, 40);
+                                        linkUrl = linkUrlTemp2.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
                                         linkUrlTemp2 = linkUrlTemp2.Substring(aindex + 10);
                                         strEmail += ",";
                                         strEmail += _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
                                         aindex = linkUrlTemp2.IndexOf("@");
                                         if (aindex > 0)
                                         {
-                                            linkUrl = linkUrlTemp2.Substring(aindex - 20, 40);
+                                            linkUrl = linkUrlTemp2.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
                                             strEmail += ",";
                                             strEmail += _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
                                         }
@@ -834,11 +846,16 @@ namespace ObvaVex.Spider.Action
                     catch
                     {
                     }
-                    // Runs even when extraction failed, so a page that raised an exception is
-                    // still counted as finished.
-                    GC.Collect();
-                    //完成一执行添加到执行列表中
-                    _finishLinks.Add(threadParam.Url);
+                    finally
+                    {
+                        // Runs even when extraction failed or returned early, so such an entry is
+                        // still counted as finished, once, as the timer may already have counted
+                        // it for a stalled worker. Workers and the timer add under one lock.
+                        GC.Collect();
+                        //完成一执行添加到执行列表中
+                        lock (_finishLinks)
+                        if (!_finishLinks.Contains(threadParam.Url)) _finishLinks.Add(threadParam.Url);
+                    }
                 }
             }
             #endregion
@@ -904,8 +921,9 @@ namespace ObvaVex.Spider.Action
                                 if (!string.IsNullOrEmpty(oneEmail))
                                 {
                                     //过滤非法字符串
+                                    // An address found twice on one page is kept once.
                                     string theEmailFiltered = Router.RemoveErrorString(oneEmail, true);
-                                    if (!string.IsNullOrEmpty(theEmailFiltered))
+                                    if (!string.IsNullOrEmpty(theEmailFiltered) && !("," + customObj.Emails).Contains("," + theEmailFiltered + ","))
                                     {
                                         customObj.Emails = customObj.Emails + theEmailFiltered + ",";
                                     }
@@ -970,26 +988,30 @@ namespace ObvaVex.Spider.Action
 
                 bool exist = false;
                 // Refreshing LastActive and CurrentUrl tells the timer this worker is alive and
-                // which entry to mark finished if it stalls.
-                for (int i = 0; i < _threadActive.Count; i++)
+                // which entry to mark finished if it stalls. The timer changes the list under the
+                // same lock.
+                lock (_threadActive)
                 {
-                    ThreadActiveTime tat = _threadActive[i];
-
-
-                    if (tat.ThreadId == currentId)
+                    for (int i = 0; i < _threadActive.Count; i++)
                     {
-                        exist = true;
+                        ThreadActiveTime tat = _threadActive[i];
+
+
+                        if (tat.ThreadId == currentId)
+                        {
+                            exist = true;
+                            tat.LastActive = DateTime.Now;
+                            tat.CurrentUrl = url;
+                        }
+                    }
+                    if (!exist)
+                    {
+                        ThreadActiveTime tat = new ThreadActiveTime();
+                        tat.ThreadId = currentId;
                         tat.LastActive = DateTime.Now;
                         tat.CurrentUrl = url;
+                        _threadActive.Add(tat);
                     }
-                }
-                if (!exist)
-                {
-                    ThreadActiveTime tat = new ThreadActiveTime();
-                    tat.ThreadId = currentId;
-                    tat.LastActive = DateTime.Now;
-                    tat.CurrentUrl = url;
-                    _threadActive.Add(tat);
                 }
             }
             catch { }
@@ -1141,6 +1163,8 @@ namespace ObvaVex.Spider.Action
                         }
                     }
                     //通过了过滤条件  将链接放到要抓取的列表中
+                    // Workers claim entries by index under the same lock.
+                    lock (_syncGetTask)
                     if (!_taskLinks.Contains(resultArray[i]))
                     {
                         _taskLinks.Add(resultArray[i]);
