@@ -227,8 +227,22 @@
                 }
 
                 // Adds up each account's daily quota; for example, accounts allowing 200 and 50
-                // give 250, which is then compared with the number of queued recipients.
+                // give 250, which is then compared with the number of recipients. Before a send
+                // the queue is still empty, so they are counted from the customers as the send
+                // collects them.
                 var totalMails = 0;
+                var recipients = new List<string>(_queueTask);
+                var op1 = new Customes_Op();
+                foreach (DataRow dr in op1.Find(null, null).Rows)
+                {
+                    var target = op1.ConvertToObject(dr);
+                    if (string.IsNullOrEmpty(target.Emails)) continue;
+                    foreach (var email in target.Emails.Split(','))
+                    {
+                        if (!string.IsNullOrEmpty(email) && !recipients.Contains(email.ToLower().Trim()))
+                            recipients.Add(email.ToLower().Trim());
+                    }
+                }
 
                 for (var i = 0; i < _mailAccounts.Count; i++)
                 {
@@ -237,10 +251,10 @@
                     totalMails += info.EmailPerDay;
                 }
 
-                if (totalMails >= _queueTask.Count)
+                if (totalMails >= recipients.Count)
                     MessageBox.Show("账号列表可发送 " + totalMails + ", 可以使用该配置发送");
                 else
-                    MessageBox.Show("账号列表仅能发送 " + totalMails + "/" + _queueTask.Count + ", 您需要添加更多的账号");
+                    MessageBox.Show("账号列表仅能发送 " + totalMails + "/" + recipients.Count + ", 您需要添加更多的账号");
             }
 
             #endregion
@@ -352,6 +366,7 @@
                 if (_queueTask.Count == 0)
                 {
                     MessageBox.Show("没有要发送的邮箱");
+                    btn_SendMail.Enabled = true;
                     return;
                 }
 
@@ -409,7 +424,7 @@
                         // closing the form can cancel it, and _queueFinish records that the send
                         // was started, not that it succeeded.
                         var smtp = sender.SendEmail(_corpMail, item, _mailTemplates[0], path, SendMailCompleted);
-                        _queueSmtp.Add(smtp);
+                        lock (_queueSmtp) _queueSmtp.Add(smtp);
                         _queueFinish.Add(item);
                         Thread.Sleep(50);
                     }
@@ -472,7 +487,7 @@
                             // count; with two templates, an account sends t0, t1, t0, and the next
                             // account starts again at t0.
                             var smtp = sender.SendEmail(acc, addr, _mailTemplates[index], path, SendMailCompleted);
-                            _queueSmtp.Add(smtp);
+                            lock (_queueSmtp) _queueSmtp.Add(smtp);
                             _queueFinish.Add(addr);
                             Thread.Sleep(100);
                             index++;
@@ -574,10 +589,13 @@
                 // address string.
                 var address = (string)e.UserState;
 
+                // A cancelled send or an error counts the address as failed and returns before the
+                // success branch below.
                 if (e.Cancelled)
+                {
                     UpdateStatus(address, false);
-                // An error counts the address as failed and returns before the success branch
-                // below.
+                    return;
+                }
                 if (e.Error != null)
                 {
                     UpdateStatus(address, false);
@@ -664,8 +682,15 @@
 
             private void EmailSendForm_FormClosed(object sender, FormClosedEventArgs e)
             {
-                // Cancels every pending asynchronous send; null entries are skipped and exceptions
-                // are swallowed, so one client that fails still lets the loop cancel the others.
+                // Stops the timer, then cancels every pending asynchronous send; null entries are
+                // skipped and exceptions are swallowed, so one client that fails still lets the
+                // loop cancel the others. The sending thread adds clients under the same lock.
+                if (_timer != null)
+                {
+                    _timer.Stop();
+                    _timer.Dispose();
+                }
+                lock (_queueSmtp)
                 foreach (var send in _queueSmtp)
                 {
                     try

@@ -162,12 +162,12 @@ namespace ObvaVex.App
             }
 
             // Builds one e-mail "contains" filter rule from each comma-separated entry in the
-            // full-site exclusion box.
+            // full-site exclusion box, with full-width commas first turned into ASCII ones.
             List<FilterRule> list2 = new List<FilterRule>();
             if (!string.IsNullOrEmpty(this.txt_Full_Except.Text))
             {
                 char[] separator = new char[] { ',' };
-                foreach (string str2 in this.txt_Full_Except.Text.Trim().Replace("，", "").Split(separator))
+                foreach (string str2 in this.txt_Full_Except.Text.Trim().Replace("，", ",").Split(separator))
                 {
                     list2.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, str2.Trim()));
                 }
@@ -280,12 +280,14 @@ namespace ObvaVex.App
                 this.ProcessLUser();
                 try
                 {
-                    // The text " mail" is appended to the user's keyword inside `TestSearch`. Any
-                    // exception while starting the search is discarded.
+                    // The text " mail" is appended to the user's keyword inside `TestSearch`. An
+                    // exception while starting the search drops the engine and is shown.
                     this.TestSearch(" mail");
                 }
-                catch
+                catch (Exception exception)
                 {
+                    this.engine = null;
+                    MessageBox.Show(exception.Message, "异常");
                 }
             }
         }
@@ -382,6 +384,8 @@ namespace ObvaVex.App
             {
                 imgname = "SearchBtn";
             }
+            // The replaced image is disposed, which also releases its file.
+            Image oldImage = btn.BackgroundImage;
             if (enabled)
             {
                 btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/" + imgname + "Normal.bmp")) as Bitmap;
@@ -392,12 +396,13 @@ namespace ObvaVex.App
                 btn.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, @"Skin/Res/" + imgname + "Down.bmp")) as Bitmap;
                 btn.NormalImage = btn.BackgroundImage;
             }
+            if (oldImage != null) oldImage.Dispose();
         }
 
         private void ClearEmails()
         {
-            // Deletes all stored records through the always-true filter `1=1`. Any error is
-            // discarded, and the grid is then reloaded from page 1.
+            // Deletes all stored records through the always-true filter `1=1`. An error is shown,
+            // and the grid is then reloaded from page 1.
             Customes_Op op = new Customes_Op();
             try
             {
@@ -405,6 +410,7 @@ namespace ObvaVex.App
             }
             catch
             {
+                MessageBox.Show("清空失败");
             }
             btn_EmailFind_Click(null, null);
         }
@@ -418,7 +424,7 @@ namespace ObvaVex.App
                 ComboBox box = (ComboBox) sender;
                 e.DrawBackground();
                 ComboBoxItem item = (ComboBoxItem)box.Items[e.Index];
-                e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(Color.Black), e.Bounds);
+                e.Graphics.DrawString(item.Text, e.Font, Brushes.Black, e.Bounds);
                 e.DrawFocusRectangle();
             }
         }
@@ -504,6 +510,7 @@ namespace ObvaVex.App
                 }
                 catch
                 {
+                    MessageBox.Show("删除失败");
                 }
                 btn_EmailFind_Click(null, null);
             }
@@ -1032,8 +1039,8 @@ namespace ObvaVex.App
                         customes.WebSiteUrl = "Import_" + DateTime.Now.Ticks;
                         customes.AddTime = DateTime.Now;
                         customes.Emails = str4;
-                        // `InsertObject` must return 1 for success. Exceptions on the text path
-                        // are discarded without a message.
+                        // `InsertObject` must return 1 for success. An exception on the text
+                        // path is reported as a failed import too.
                         if (new Customes_Op().InsertObject(customes) == 1)
                         {
                             this.LoadEmailList();
@@ -1046,6 +1053,7 @@ namespace ObvaVex.App
                     }
                     catch
                     {
+                        MessageBox.Show("导入邮箱失败");
                     }
                 }
             }
@@ -1154,6 +1162,7 @@ namespace ObvaVex.App
                     }
                     catch
                     {
+                        MessageBox.Show("导入邮箱失败");
                     }
                 }
             }
@@ -1537,16 +1546,17 @@ namespace ObvaVex.App
         {
             // The engine combo's value is parsed case-insensitively into `EngineType`. A value
             // with no matching enum member makes `Enum.Parse` throw, which `btn_Submit_Click`
-            // discards.
+            // shows.
             ComboBoxItem box = (ComboBoxItem)this.combo_Set_Engine.SelectedItem;
             EngineType type = (EngineType)Enum.Parse(typeof(EngineType), box.Value.ToString(), true);
             this.engine = Router.InitEngine(type);
             EngineNation_Op op = new EngineNation_Op();
             // Looks up the URL and encoding configuration for this engine and country pair. With
-            // no row, a message is shown and no task starts.
+            // no row, the engine is dropped, a message is shown and no task starts.
             DataTable table = op.Find("EngineName='" + box.Value.ToString() + "' and NationName='" + ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString() + "'", null);
             if (table.Rows.Count == 0)
             {
+                this.engine = null;
                 MessageBox.Show("未找到该搜索引擎所在国家的配置", "异常");
             }
             else

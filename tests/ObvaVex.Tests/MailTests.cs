@@ -417,6 +417,14 @@ namespace ObvaVex.Tests
                 Dialogs.Stop();
                 Assert.Equal(new[] { "账号列表可发送 600, 可以使用该配置发送" }, Dialogs.Messages);
                 form.Close();
+
+                // Before any send, the stored addresses are what the quota is compared with.
+                form = SendForm(new[] { "a@firma.de" }, string.Join(",", Enumerable.Range(0, 51).Select(i => "x" + i + "@kunde.de")));
+                Dialogs.Start();
+                Dialogs.Click(form, "btn_CheckAccount_Click");
+                Dialogs.Stop();
+                Assert.Equal(new[] { "账号列表仅能发送 50/51, 您需要添加更多的账号" }, Dialogs.Messages);
+                form.Close();
             });
         }
 
