@@ -55,7 +55,7 @@ namespace ObvaVex.Spider
         {
             if (t != null && t.IsAlive)
             {
-                Thread.Sleep(TimeSpan.FromMilliseconds((double)this.sleepInterval));
+                Thread.Sleep(TimeSpan.FromMilliseconds(this.sleepInterval));
                 this.sleepCounter++;
                 // With a 10000 ms timeout, the thread is aborted after the hundredth 100 ms poll;
                 // each poll adds one recursive call.

@@ -48,8 +48,7 @@ namespace ObvaVex.Spider
                     p.BeginErrorReadLine();
                     p.StandardInput.WriteLine(strUrl);
                     p.StandardInput.WriteLine("exit");
-                    string sOut = p.StandardOutput.ReadToEnd();
-                    return sOut;
+                    return p.StandardOutput.ReadToEnd();
                 }
             }
             catch (Exception ex)

@@ -19,16 +19,15 @@ namespace ObvaVex.Spider
 
         public string GetCompanyAddress(string html)
         {
-            string str1 = "";
-            return str1;
+            return "";
         }
 
         public string GetCompanyName(string html)
         {
-            return GetCompanyName1(html);
+            return GetCompanyNameFromTitle(html);
         }
 
-        public string GetCompanyName1(string html)
+        public string GetCompanyNameFromTitle(string html)
         {
             // Tags are found in a lowercased copy, but the name is cut from the original html, so
             // "<TITLE>Acme Ltd</TITLE>" gives "Acme Ltd".
@@ -94,11 +93,9 @@ namespace ObvaVex.Spider
             }
             return "";
         }
-        const int EmailLenth = 1024;
+        const int EmailLength = 1024;
         public string GetEmailAddress(string html,List<FilterRule> filterRules)
         {
-            string email = "";
-
             Regex re = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             MatchCollection mc = re.Matches(html);
             string mailboxs = "";
@@ -131,18 +128,15 @@ namespace ObvaVex.Spider
                     continue;
                 mailboxs += mailboxtemp;
                 mailboxs += ",";
-                if (mailboxs.Length > EmailLenth)
+                if (mailboxs.Length > EmailLength)
                     break;
             }
 
-            email = mailboxs;
-
-            return email;
+            return mailboxs;
         }
         public string GetTels(string html)
         {
-            string tels = "";
-            return tels;
+            return "";
         }
         public string RemoveDoubleEmail(string emails)
         {

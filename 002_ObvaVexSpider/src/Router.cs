@@ -12,8 +12,8 @@ namespace ObvaVex.Spider
 {
     public class Router
     {
-        static Regex regError1 = new Regex(@"[^a-zA-Z0-9@_.-]+", RegexOptions.None);
-        static Regex regError2 = new Regex(@"[^a-zA-Z0-9@_.-><;'""!&*()^$#\s-]+", RegexOptions.None);
+        static Regex regErrorEmail = new Regex(@"[^a-zA-Z0-9@_.-]+", RegexOptions.None);
+        static Regex regErrorText = new Regex(@"[^a-zA-Z0-9@_.-><;'""!&*()^$#\s-]+", RegexOptions.None);
 
         /// <summary>
         /// 移除错误字符
@@ -21,11 +21,11 @@ namespace ObvaVex.Spider
         public static string RemoveErrorString(string str, bool isEmail)
         {
             // In email mode, one character outside letters, digits, @, _, . and - rejects the
-            // whole string as empty. Otherwise each run of characters outside regError2's set is
+            // whole string as empty. Otherwise each run of characters outside regErrorText's set is
             // deleted; for example, "Tel, +1 (555)" becomes "Tel 1 (555)", and a hyphen stays.
             if (isEmail)
             {
-                if (regError1.IsMatch(str))
+                if (regErrorEmail.IsMatch(str))
                 {
                     return "";
                 }
@@ -36,7 +36,7 @@ namespace ObvaVex.Spider
             }
             else
             {
-                return regError2.Replace(str, "");
+                return regErrorText.Replace(str, "");
             }
         }
 
@@ -48,39 +48,39 @@ namespace ObvaVex.Spider
         public static string FetchDomain(string url)
         {
             url = url.ToLower();
-            string v="";
+            string scheme="";
             if (url.StartsWith("http://"))
             {
-                v = "http://";
+                scheme = "http://";
             }
             if (url.StartsWith("https://"))
             {
-                v = "https://";
+                scheme = "https://";
             }
-            string[] v1 = url.Split(':');
-            if (v1.Length > 1)
+            string[] parts = url.Split(':');
+            if (parts.Length > 1)
             {
-                url = v1[1].TrimStart('/').TrimStart('/');
+                url = parts[1].TrimStart('/').TrimStart('/');
             }
-            return v + url.Split('/')[0];
+            return scheme + url.Split('/')[0];
         }
 
         public static string FetchDomainWww(string url)
         {
             url = url.ToLower();
-            string v = "";
+            string scheme = "";
             if (url.StartsWith("http://"))
             {
-                v = "http://";
+                scheme = "http://";
             }
             if (url.StartsWith("https://"))
             {
-                v = "https://";
+                scheme = "https://";
             }
-            string[] v1 = url.Split(':');
-            if (v1.Length > 1)
+            string[] parts = url.Split(':');
+            if (parts.Length > 1)
             {
-                url = v1[1].TrimStart('/').TrimStart('/');
+                url = parts[1].TrimStart('/').TrimStart('/');
             }
             url = url.Split('/')[0];
             if (url.Split('.').Length < 3)
@@ -91,7 +91,7 @@ namespace ObvaVex.Spider
             {
                 url = url.Remove(0, 4);
             }
-            return v + url.Split('/')[0];
+            return scheme + url.Split('/')[0];
         }
 
         public static ISearch InitEngine(EngineType engine)

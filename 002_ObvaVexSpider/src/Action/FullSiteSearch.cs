@@ -75,7 +75,7 @@ namespace ObvaVex.Spider.Action
 		/// <summary>
 		/// 实现 ISearch接口中的 CombineSearchUrl方法
 		/// </summary>
-		/// <param name="urlTempate"></param>
+		/// <param name="urlTemplate"></param>
 		/// <param name="lang"></param>
 		/// <param name="nation"></param>
 		/// <param name="keywords"></param>
@@ -84,7 +84,7 @@ namespace ObvaVex.Spider.Action
 		/// <param name="except"></param>
 		/// <param name="encoding"></param>
 		/// <returns></returns>
-		public string CombineSearchUrl(string urlTempate, string lang, string nation, string keywords, string full, string onemore, string except, Encoding encoding)
+		public string CombineSearchUrl(string urlTemplate, string lang, string nation, string keywords, string full, string onemore, string except, Encoding encoding)
 		{
 			if (!string.IsNullOrEmpty(lang))
 			{
@@ -94,12 +94,12 @@ namespace ObvaVex.Spider.Action
 				int.TryParse(lang, out _pageCount);
 				for (int i = 0; i < _pageCount; i++)
 				{
-					_allUrl.Add(string.Format(urlTempate, i));
+					_allUrl.Add(string.Format(urlTemplate, i));
 				}
 			}
 			else
 			{
-				_allUrl.Add(urlTempate);
+				_allUrl.Add(urlTemplate);
 			}
 			return "";
 		}
@@ -149,14 +149,14 @@ namespace ObvaVex.Spider.Action
 				// Workers fetch with the chosen encoding and the configured proxy, whereas
 				// PrepareTask uses the chosen encoding and no proxy.
 				string html = HttpWebHandler.GetHtmlContent(queryParam.Url, _encoding, _proxy);
-				string companyname = (_analyzeNormal as NormalAnalyze).GetCompanyName(html);
+				string companyname = _analyzeNormal.GetCompanyName(html);
 				// The record key is the page's scheme and host, so every page of one site merges
 				// into one customer.
 				string website = Router.FetchDomain(queryParam.Url);
-				string email = (_analyzeNormal as NormalAnalyze).GetEmailAddress(html, _filterRules);
-				string tel = (_analyzeNormal as NormalAnalyze).GetTels(html);
+				string email = _analyzeNormal.GetEmailAddress(html, _filterRules);
+				string tel = _analyzeNormal.GetTels(html);
                 string address = "xxx@kkkkk.kk";
-				email = (_analyzeNormal as NormalAnalyze).RemoveDoubleEmail(email);
+				email = _analyzeNormal.RemoveDoubleEmail(email);
 				if (!string.IsNullOrEmpty(email))
 					SaveCustom(companyname, website, email, tel, address);
 			}
@@ -215,22 +215,23 @@ namespace ObvaVex.Spider.Action
                 }
                 else
                 {
-                    string v = "";
-                    int n;
-                    int m;
+                    string link = "";
+                    int claimedCount;
+                    int taskCount;
                     lock (_syncGetTask)
                     {
-                        n = _queueLinks.Count;
-                        m = _taskLinks.Count;
-                        if (n == m)
+                        claimedCount = _queueLinks.Count;
+                        taskCount = _taskLinks.Count;
+                        if (claimedCount == taskCount)
                             return;
-                        // Example: with five task links and three claimed, n is 3, so this thread
-                        // takes _taskLinks[3] and records it as claimed before releasing the lock.
-                        v = _taskLinks[n];
-                        _queueLinks.Add(v);
+                        // Example: with five task links and three claimed, claimedCount is 3, so
+                        // this thread takes _taskLinks[3] and records it as claimed before
+                        // releasing the lock.
+                        link = _taskLinks[claimedCount];
+                        _queueLinks.Add(link);
                     }
-                    ThreadParam p1 = new ThreadParam(v, _statusDelegate);
-                    GetCustomInfoAndSave(p1);
+                    ThreadParam threadParam = new ThreadParam(link, _statusDelegate);
+                    GetCustomInfoAndSave(threadParam);
                     // After each link the worker loops to claim the next one.
                     Thread.Sleep(5);
                 }
@@ -262,33 +263,33 @@ namespace ObvaVex.Spider.Action
                 return;
 			}
 			string website = Router.FetchDomain(_allUrl[0].ToLower());
-            string htmlO = HttpWebHandler.GetHtmlContent(_allUrl[0], _encoding);
-            List<string> urls = _analyze.GetResultUrl(htmlO);
-            string urlo;
+            string html = HttpWebHandler.GetHtmlContent(_allUrl[0], _encoding);
+            List<string> urls = _analyze.GetResultUrl(html);
+            string link;
             foreach (var item in urls)
             {
-                urlo = item.ToLower();
+                link = item.ToLower();
                 // Links are lowercased. A relative link such as about/us.html is joined to the
                 // site as site/about/us.html; an absolute link is kept only if it contains the
                 // site's scheme and host.
-                if (!urlo.StartsWith("http://") && !urlo.StartsWith("https://"))
+                if (!link.StartsWith("http://") && !link.StartsWith("https://"))
                 {
-                    urlo = website.Trim('/') + "/" + urlo.Trim('/');
+                    link = website.Trim('/') + "/" + link.Trim('/');
                 }
                 else
                 {
-                    if (!urlo.Contains(website)) continue;
+                    if (!link.Contains(website)) continue;
                 }
                 if (_isExceptCN)
                 {
                     // The .cn test uses the host of the raw link as found in the page, before any
                     // joining.
-                    string d = Router.FetchDomain(item).Trim('/');
-                    if (d.ToLower().EndsWith(".cn")) continue;
+                    string domain = Router.FetchDomain(item).Trim('/');
+                    if (domain.ToLower().EndsWith(".cn")) continue;
                 }
                 // Links are not deduplicated, so a link found twice, on one page or on two start
                 // pages, is queued and fetched twice. Workers read the list under the same lock.
-                lock (_syncGetTask) _taskLinks.Add(urlo);
+                lock (_syncGetTask) _taskLinks.Add(link);
             }
             // The start page is removed only after its links are added, so neither the workers
             // nor the timer see an empty list while they are still to come.
@@ -310,29 +311,29 @@ namespace ObvaVex.Spider.Action
 		{
             lock (_syncUpdate)
             {
-                ObvaVex.Config.User.Customes_Op ch = new ObvaVex.Config.User.Customes_Op();
+                ObvaVex.Config.User.Customes_Op customOp = new ObvaVex.Config.User.Customes_Op();
 
                 ObvaVex.Config.User.Customes custom = new ObvaVex.Config.User.Customes();
                 int recordCount = 0;
                 int pageCount = 0;
                 // The lookup takes the first stored record whose WebSiteUrl equals the site, with
                 // single quotes doubled in the filter text. A null site is looked up as empty.
-                System.Data.DataTable dt = ch.FindByPager(1, 1, "WebSiteUrl='" + (website ?? "").Replace("'", "''") + "'", null, out recordCount, out pageCount);
+                System.Data.DataTable dt = customOp.FindByPager(1, 1, "WebSiteUrl='" + (website ?? "").Replace("'", "''") + "'", null, out recordCount, out pageCount);
                 if (dt.Rows.Count > 0)
                 {
-                    custom = ch.ConvertToObject(dt.Rows[0]);
+                    custom = customOp.ConvertToObject(dt.Rows[0]);
                     //检测emails不存在则加入
-                    string strOrignalEmails = custom.Emails;
-                    strOrignalEmails = "," + strOrignalEmails.ToLower() + ",";
-                    string[] currentEs = emails.ToLower().Split(',');
-                    foreach (var d in currentEs)
+                    string storedEmails = custom.Emails;
+                    storedEmails = "," + storedEmails.ToLower() + ",";
+                    string[] newEmails = emails.ToLower().Split(',');
+                    foreach (var email in newEmails)
                     {
-                        if (string.IsNullOrEmpty(d)) continue;
+                        if (string.IsNullOrEmpty(email)) continue;
                         // Emails merge case-insensitively as a comma-separated set. Existing p,q
                         // with new Q,r becomes ,p,q, then ,p,q,r, and is stored as p,q,r.
-                        if (!strOrignalEmails.Contains("," + d + ",")) strOrignalEmails = strOrignalEmails + d + ",";
+                        if (!storedEmails.Contains("," + email + ",")) storedEmails = storedEmails + email + ",";
                     }
-                    custom.Emails = strOrignalEmails.Trim(',').Trim(',');
+                    custom.Emails = storedEmails.Trim(',').Trim(',');
                 }
                 try
                 {
@@ -342,7 +343,7 @@ namespace ObvaVex.Spider.Action
                     // errors are discarded.
                     if (custom.Id > 0)
                     {
-                        ch.UpdatePartObject(custom, false);
+                        customOp.UpdatePartObject(custom, false);
                     }
                     else
                     {
@@ -353,7 +354,7 @@ namespace ObvaVex.Spider.Action
                         custom.Tels = tels;
                         custom.WebSiteUrl = website;
                         custom.Address = address;
-                        ch.InsertObject(custom);
+                        customOp.InsertObject(custom);
                     }
                 }
                 catch { }
@@ -388,24 +389,24 @@ namespace ObvaVex.Spider.Action
             // 3 below 2000 MHz and to 2 at or below 1600 MHz, then ThreadCount is added. For
             // example, eight processors at 2400 MHz with ThreadCount 2 give 10 threads, and a
             // speed read as 0 gives 2.
-            int cn1 = PCInfor.CpuCount();
-            int cn = 4;
-            if (cn1 > 4) cn = cn1;
+            int cpuCount = PCInfor.CpuCount();
+            int workerCount = 4;
+            if (cpuCount > 4) workerCount = cpuCount;
             if (PCInfor.CpuSpeed() < 2000 && PCInfor.CpuSpeed() > 1600)
             {
-                cn = 3;
+                workerCount = 3;
             }
             if (PCInfor.CpuSpeed() <= 1600)
             {
-                cn = 2;
+                workerCount = 2;
             }
 
 			SearchHandler.EngineTaskDelegate delegateStatus = new SearchHandler.EngineTaskDelegate(_statusDelegate.Invoke);
 			delegateStatus.Invoke("采集执行中...");
 
-            int allc = cn + _ThreadCount;
+            int totalWorkers = workerCount + _ThreadCount;
 
-            for (int i = 0; i < allc; i++)
+            for (int i = 0; i < totalWorkers; i++)
 			{
 				Thread innerThread = new Thread(InnerThread);
 				innerThread.Start();

@@ -1,7 +1,7 @@
 /*
  * Parses search-result HTML by finding fixed markup markers. GetPageCount reads the number in the
  * result-count area. GetResultUrl and GetResultUrlBing cut successive marker-to-terminator slices
- * out of the page and strip inline formatting tags. GetResultUrl1 narrows the page to the first
+ * out of the page and strip inline formatting tags. GetResultUrlByRegex narrows the page to the first
  * matching ordered list, then takes one link per result heading; every regex there goes through
  * AsyncRegex, so one call can stall only for the set timeout. GetResultUrlAd always yields an
  * empty list.
@@ -34,15 +34,15 @@ namespace ObvaVex.Spider.Action
 			index = html.IndexOf(@"<b>", index);
 			if (index == -1) return 0;
 			index += @"<b>".Length;
-			int index0 = html.IndexOf(@"</b>", index);
-			if (index0 == -1) return 0;
+			int endIndex = html.IndexOf(@"</b>", index);
+			if (endIndex == -1) return 0;
 			// Example: bold count text "1 2" becomes "12" once spaces and quotes are removed, and
 			// parses to 12. Text that will not parse leaves num at 0, which is reported as 1.
-			string sv = html.Substring(index, index0 - index);
-			if (string.IsNullOrEmpty(sv)) return 1;
-            sv = sv.Replace(" ", "").Replace("\"", "");
+			string countText = html.Substring(index, endIndex - index);
+			if (string.IsNullOrEmpty(countText)) return 1;
+            countText = countText.Replace(" ", "").Replace("\"", "");
 			int num = 0;
-            int.TryParse(sv, out num);
+            int.TryParse(countText, out num);
             if (num == 0) num = 1;
             return num;
 		}
@@ -126,25 +126,25 @@ namespace ObvaVex.Spider.Action
 		/// </summary>
 		/// <param name="htmlO"></param>
 		/// <returns></returns>
-		public List<string> GetResultUrl1(string htmlO)
+		public List<string> GetResultUrlByRegex(string htmlO)
         {
-            Regex olreg = new Regex("<ol>[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
+            Regex listReg = new Regex("<ol>[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
             List<string> list = new List<string>();
-            Regex reg = new Regex("<h3 class=\"r\">[\\s\\S]*?</h3>", RegexOptions.IgnoreCase);
-            Regex reg1 = new Regex("http[\\s\\S]*?target", RegexOptions.IgnoreCase);
+            Regex headingReg = new Regex("<h3 class=\"r\">[\\s\\S]*?</h3>", RegexOptions.IgnoreCase);
+            Regex linkReg = new Regex("http[\\s\\S]*?target", RegexOptions.IgnoreCase);
             string html = "";
             AsyncRegex ar = new AsyncRegex(10000);
             // The four list patterns are tried in order, and the first one that finds a list
             // supplies html. If none matches, html stays empty and the returned list is empty.
-            MatchCollection values = ar.Matchs(olreg, htmlO);
+            MatchCollection values = ar.Matchs(listReg, htmlO);
             if (values != null && values.Count != 0)
             {
                 html = values[0].Value;
             }
             if (string.IsNullOrEmpty(html))
             {
-                olreg = new Regex("<ol id=rso>[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
-                values = ar.Matchs(olreg, htmlO);
+                listReg = new Regex("<ol id=rso>[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
+                values = ar.Matchs(listReg, htmlO);
                 if (values != null && values.Count != 0)
                 {
                     html = values[0].Value;
@@ -152,8 +152,8 @@ namespace ObvaVex.Spider.Action
             }
             if (string.IsNullOrEmpty(html))
             {
-                olreg = new Regex("<ol id=\"rso\">[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
-                values = ar.Matchs(olreg, htmlO);
+                listReg = new Regex("<ol id=\"rso\">[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
+                values = ar.Matchs(listReg, htmlO);
                 if (values != null && values.Count != 0)
                 {
                     html = values[0].Value;
@@ -161,8 +161,8 @@ namespace ObvaVex.Spider.Action
             }
             if (string.IsNullOrEmpty(html))
             {
-                olreg = new Regex("<ol eid=\"[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
-                values = ar.Matchs(olreg, htmlO);
+                listReg = new Regex("<ol eid=\"[\\s\\S]*?</ol>", RegexOptions.IgnoreCase);
+                values = ar.Matchs(listReg, htmlO);
                 if (values != null && values.Count != 0)
                 {
                     html = values[0].Value;
@@ -170,16 +170,16 @@ namespace ObvaVex.Spider.Action
             }
             // A null collection means either that nothing matched or that AsyncRegex aborted the
             // scan after 10000 ms; both cases add nothing.
-            values = ar.Matchs(reg, html);
+            values = ar.Matchs(headingReg, html);
             if (values != null && values.Count != 0)
             {
                 for (int i = 0; i < values.Count; i++)
                 {
                     Match m = values[i];
-                    MatchCollection values2 = ar.Matchs(reg1, m.Value);
-                    if (values2 != null && values2.Count != 0)
+                    MatchCollection linkMatches = ar.Matchs(linkReg, m.Value);
+                    if (linkMatches != null && linkMatches.Count != 0)
                     {
-                        string str = values2[0].Value.Replace("target", "").Replace("\"", "");
+                        string str = linkMatches[0].Value.Replace("target", "").Replace("\"", "");
                         if (!string.IsNullOrEmpty(str))
                         {
                             list.Add(str);

@@ -20,7 +20,6 @@ using System.Threading;
 using ObvaVex.Spider.Interface;
 using ObvaVex.Config.User;
 using System.Data;
-using ObvaVex.Spider.Action;
 namespace ObvaVex.Spider.Action
 {
     /// <summary>
@@ -60,7 +59,7 @@ namespace ObvaVex.Spider.Action
         /// Format template whose placeholders are {0} query, {1} lr, {2} num, {3} start and {4} cr,
         /// built once in Init.
         /// </summary>
-        private string _engineUrlTemp = "";
+        private string _engineUrlTemplate = "";
 
         private List<FilterRule> _filterRules = new List<FilterRule>();
 
@@ -148,7 +147,7 @@ namespace ObvaVex.Spider.Action
         /// Two-state toggle for PrepareTask: while it equals 3816 the longer sleep is used and it
         /// becomes 2, otherwise the shorter sleep is used and it returns to 3816.
         /// </summary>
-        private int g_nSleep = 3816;
+        private int _sleepToggle = 3816;
 
         #endregion
 
@@ -191,14 +190,14 @@ namespace ObvaVex.Spider.Action
 
                     // Count is taken once; the loop below breaks after changing the lists, so the
                     // stale count is never used past a change.
-                    int nTreadCount = _threadActive.Count;
+                    int activeCount = _threadActive.Count;
 
-                    System.Console.WriteLine("当前活动线程:" + nTreadCount + "/" + _threadPool.Count);
+                    System.Console.WriteLine("当前活动线程:" + activeCount + "/" + _threadPool.Count);
 
                     //遍历线程池，找出60秒内都没有响应的线程，将其删除并重建
                     // Workers refresh their entries under the same lock.
                     lock (_threadActive)
-                    for (int i = 0; i < nTreadCount; i++)
+                    for (int i = 0; i < activeCount; i++)
                     {
                         TimeSpan span = DateTime.Now - _threadActive[i].LastActive;
                         // Workers that returned because no entry was free also stop refreshing
@@ -207,7 +206,7 @@ namespace ObvaVex.Spider.Action
                         if (span.TotalSeconds > 60)
                         {
                             //删除线程池中的线程,重建线程 
-                            bool isError = false;
+                            bool replaced = false;
                             for (int j = 0; j < _threadPool.Count; j++)
                             {
                                 Thread nowThread = _threadPool[j];
@@ -259,14 +258,14 @@ namespace ObvaVex.Spider.Action
                                         this._threadActive.Add(tat);
                                     }
                                     catch { }
-                                    isError = true;
+                                    replaced = true;
                                     break;
                                 }
                             }
 
                             // Only one stalled worker is replaced per tick, because both lists
                             // have just changed under the loop.
-                            if (isError) break; //因为线程池内的数已经改变了，所以跳出，避免异常
+                            if (replaced) break; //因为线程池内的数已经改变了，所以跳出，避免异常
                         }
 
                     }
@@ -318,12 +317,12 @@ namespace ObvaVex.Spider.Action
         /// <summary>
         /// 根据用户输入的语言，国家，关键字，组合google搜索引擎的不同语言的搜索文本框语言
         /// </summary>
-        /// <param name="urlTempate">引擎网址模板</param>
+        /// <param name="urlTemplate">引擎网址模板</param>
         /// <param name="lang">语言项</param>
         /// <param name="nation">国家项</param>
         /// <param name="keywords">关键字</param>
         /// <returns>返回搜索网址</returns>
-        public string CombineSearchUrl(string urlTempate, string lang, string nation, string keywords,
+        public string CombineSearchUrl(string urlTemplate, string lang, string nation, string keywords,
                                        string full, string onemore,
                                        string except, Encoding encoding)
         {
@@ -361,7 +360,7 @@ namespace ObvaVex.Spider.Action
 
             // Fills {0} with the encoded query, {1} with the language, {2} and {3} both with
             // "100", and {4} with the country.
-            return string.Format(urlTempate, strSearch, strLanguage, "100", "100", strCountry);
+            return string.Format(urlTemplate, strSearch, strLanguage, "100", "100", strCountry);
         }
 
         public void PauseTask(SearchHandler.EngineTaskDelegate StatusUpdate)
@@ -535,7 +534,6 @@ namespace ObvaVex.Spider.Action
               "contact", "contact", "kontakt", "contato", "contact", "kontakt", "kontakt", "contact", "kontakt", 
               "kontakt", "kuwasiliana", "contact", "temas", "kontakt", "contact", "contact", "contacto", "erintkezes",
               "contact", "contatto", "contact", "kontak", "contact", "lien" };
-            i = 0;
             for (i = 0; i < lang.Length; i++)
             {
                 // Matches on equality or on either string containing the other, and the first
@@ -545,20 +543,19 @@ namespace ObvaVex.Spider.Action
                     return contact[i];
                 }
             }
-            return ""; ;
+            return "";
         }
 
         private void GetEnginePage(object urlObj)
         {
             string keywords = ""; //关键字 
-            string lanaguage = "";//语言
+            string language = "";//语言
             string num = "";//显示个数
             string nation = "";//国家
             string url = Convert.ToString(urlObj);
 
-            string htmlCode = ""; //查询关键字
+            string query = ""; //查询关键字
             string engineLink = ""; //引擎搜索网址
-            string keyWords = ""; //关键字 
             string arabNations = "阿尔及利亚、阿拉伯联合酋长国、阿曼、埃及、巴勒斯坦、巴林、吉布提、卡塔尔、科威特、黎巴嫩、利比亚、毛里塔尼亚、摩洛哥、沙特、苏丹、索马里、突尼斯、叙利亚、也门、伊拉克、约旦科摩罗";
             string nationCodes = "zh-HKzh-TWda-DKpt-BRja-JPfr-BEnl-BEfr-CAen-CAen-INes-ESen-wwes-xlfr-FRfi-FIar-xaes-ARru-RUen-USen-GBnb-NOnl-NLde-ATes-CLen-PHit-ITen-SGen-NZfr-CHde-CHsv-SEpt-PTes-MXde-DEen-AUen-IEko-KR";
             //截取传入的网站地址中的7个特殊字符
@@ -569,25 +566,25 @@ namespace ObvaVex.Spider.Action
             index = url.IndexOf("tttttt:");
             if (index < 5)
                 return;
-            string m_Yourzipcode = url.Substring(index + 7);
+            string nationName = url.Substring(index + 7);
             url = url.Substring(0, index);
-            index = m_Yourzipcode.IndexOf("xx:");
+            index = nationName.IndexOf("xx:");
             if (index < 1)
                 return;
-            string m_nation = m_Yourzipcode.Substring(index + 3);
-            m_Yourzipcode = m_Yourzipcode.Substring(0, index);
+            string nationLocale = nationName.Substring(index + 3);
+            nationName = nationName.Substring(0, index);
             // The segment before "xx:" is looked up in the Arab-nation list. Otherwise the nation
             // code is found in nationCodes and the 5 characters starting 3 before it are taken.
             // Example: "TW" sits at index 8, giving Substring(5, 5) = "zh-TW"; a code not found
             // gives "en-ww".
-            if (arabNations.IndexOf(m_Yourzipcode) >= 0)
+            if (arabNations.IndexOf(nationName) >= 0)
             {
-                m_nation = "ar-xa";
+                nationLocale = "ar-xa";
             }
             else
             {
-                index = nationCodes.IndexOf(m_nation);
-                m_nation = ((index > 2) ? nationCodes.Substring((index - 3), 5) : "en-ww");
+                index = nationCodes.IndexOf(nationLocale);
+                nationLocale = ((index > 2) ? nationCodes.Substring((index - 3), 5) : "en-ww");
             }
             int indexQ = 0;
             int indexNum = 0;
@@ -599,15 +596,14 @@ namespace ObvaVex.Spider.Action
 
             keywords = url.Substring(indexQ + 2, indexNum - indexQ - 2) + "+-86+-0086";
             // Reads the q, lr, num and cr parameters from the engine URL through HttpWebHandler.
-            htmlCode = HttpWebHandler.GetUrlQueryString(url, "q");
-            lanaguage = HttpWebHandler.GetUrlQueryString(url, "lr");
+            query = HttpWebHandler.GetUrlQueryString(url, "q");
+            language = HttpWebHandler.GetUrlQueryString(url, "lr");
             num = HttpWebHandler.GetUrlQueryString(url, "num");
             nation = HttpWebHandler.GetUrlQueryString(url, "cr");
-            keyWords = htmlCode;
-            _keywords = keyWords;
+            _keywords = query;
             _country = nation;
 
-            string strContact = GetLanguageContact(lanaguage);
+            string strContact = GetLanguageContact(language);
 
             int iGetNum = 100;
             if (!string.IsNullOrEmpty(num))
@@ -624,17 +620,17 @@ namespace ObvaVex.Spider.Action
                 iGetNum = 100;
                 for (i = 0; i < 8; i++)
                 {
-                    engineLink = string.Format(_engineUrlTemp, htmlCode.Replace("mail", "mail+fax+tel"), lanaguage, iGetNum, i * iGetNum, nation);
+                    engineLink = string.Format(_engineUrlTemplate, query.Replace("mail", "mail+fax+tel"), language, iGetNum, i * iGetNum, nation);
                     engineLink = engineLink.Replace("%2b", "+");
 
                     _engineLinks.Add(engineLink);
 
-                    engineLink = string.Format(_engineUrlTemp, htmlCode.Replace("mail", "mail+contact"), lanaguage, iGetNum, i * iGetNum, nation);
+                    engineLink = string.Format(_engineUrlTemplate, query.Replace("mail", "mail+contact"), language, iGetNum, i * iGetNum, nation);
                     engineLink = engineLink.Replace("%2b", "+");
 
                     _engineLinks.Add(engineLink);
 
-                    engineLink = string.Format(_engineUrlTemp, htmlCode.Replace("mail", "fax+tel+sales+info+copyright"), lanaguage, iGetNum, i * iGetNum, nation);
+                    engineLink = string.Format(_engineUrlTemplate, query.Replace("mail", "fax+tel+sales+info+copyright"), language, iGetNum, i * iGetNum, nation);
 
                     _engineLinks.Add(engineLink.Replace("%2b", "+"));
                 }
@@ -674,16 +670,16 @@ namespace ObvaVex.Spider.Action
         {
             #region "输出文本"
 
-            System.IO.FileStream pFileStream = null;
+            System.IO.FileStream fileStream = null;
             try
             {
                 // Appends one line to gbs.txt in the working directory. An I/O error is dropped,
                 // and the file is closed either way.
-                pFileStream = new System.IO.FileStream("gbs.txt", System.IO.FileMode.Append);
-                StreamWriter m_streamWriter = new StreamWriter(pFileStream);
-                m_streamWriter.WriteLine(str);
-                m_streamWriter.Flush();
-                pFileStream.Close();
+                fileStream = new System.IO.FileStream("gbs.txt", System.IO.FileMode.Append);
+                StreamWriter writer = new StreamWriter(fileStream);
+                writer.WriteLine(str);
+                writer.Flush();
+                fileStream.Close();
             }
             catch (System.FieldAccessException)
             {
@@ -693,7 +689,7 @@ namespace ObvaVex.Spider.Action
             }
             finally
             {
-                if (pFileStream != null) pFileStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
             #endregion
         }
@@ -714,126 +710,125 @@ namespace ObvaVex.Spider.Action
 
                             string webSite = Router.FetchDomain(threadParam.Url);
 
-                               string returnValue = threadParam.Url;//内容
-                            string strHtml = "";
+                               string entry = threadParam.Url;//内容
+                            string snippetEmails = "";
                       
 
                                 // Bold and line-break tags are removed and ". " becomes a space so
                                 // addresses split across markup become contiguous text for
                                 // GetEmailAddress.
-                                string str2 = returnValue;
-                                str2 = str2.Replace("<b>", "");
-                                str2 = str2.Replace("<br>  ","");
-                                str2 = str2.Replace("<br>", "");
-                                str2 = str2.Replace("</br>  ", "");
+                                string snippet = entry;
+                                snippet = snippet.Replace("<b>", "");
+                                snippet = snippet.Replace("<br>  ","");
+                                snippet = snippet.Replace("<br>", "");
+                                snippet = snippet.Replace("</br>  ", "");
                                 
-                                str2 = str2.Replace(".</br>", " ");
-                                str2 = str2.Replace("</br>", "");
-                                str2 = str2.Replace("</b>", "");
-                                str2 = str2.Replace(". ", " ");
-                                strHtml =strHtml+ _analyzeNormal.GetEmailAddress(str2, _filterRules);
+                                snippet = snippet.Replace(".</br>", " ");
+                                snippet = snippet.Replace("</br>", "");
+                                snippet = snippet.Replace("</b>", "");
+                                snippet = snippet.Replace(". ", " ");
+                                snippetEmails =snippetEmails+ _analyzeNormal.GetEmailAddress(snippet, _filterRules);
                    
 
-                        string fullEmailUrl = returnValue;
+                        string pageUrl = entry;
 
-                        int la = fullEmailUrl.IndexOf("http");
-                        if (la < 0)
+                        int httpIndex = pageUrl.IndexOf("http");
+                        if (httpIndex < 0)
                         {
                             return;
                         }
-                        if (fullEmailUrl.IndexOf("onmousedown=") > 0)
+                        if (pageUrl.IndexOf("onmousedown=") > 0)
                         {
-                            fullEmailUrl = fullEmailUrl.Substring(la);
-                            int laindex = fullEmailUrl.IndexOf("\"");
-                            if (laindex < 2)
+                            pageUrl = pageUrl.Substring(httpIndex);
+                            int quoteIndex = pageUrl.IndexOf("\"");
+                            if (quoteIndex < 2)
                             {
                                 return;
                             }
-                            fullEmailUrl = fullEmailUrl.Substring(0, laindex);
+                            pageUrl = pageUrl.Substring(0, quoteIndex);
                         }
                         else
                         {
-                            int intStop = fullEmailUrl.IndexOf("&amp;sa=U");
-                            if (intStop < 0)
+                            int stopIndex = pageUrl.IndexOf("&amp;sa=U");
+                            if (stopIndex < 0)
                             {
-                                intStop = fullEmailUrl.IndexOf("&amp;sa=u");
+                                stopIndex = pageUrl.IndexOf("&amp;sa=u");
                             }
-                            if (intStop < 0)
+                            if (stopIndex < 0)
                             {
                                 return;
                             }
-                            fullEmailUrl = fullEmailUrl.Substring(la, intStop - la);
-                            fullEmailUrl = fullEmailUrl.Replace("%3A", ":");
-                            fullEmailUrl = fullEmailUrl.Replace("%2F", "/");
-                            fullEmailUrl = fullEmailUrl.Replace("%3F", "?");
-                            fullEmailUrl = fullEmailUrl.Replace("%3D", "=");
-                            fullEmailUrl = fullEmailUrl.Replace("&amp;", "&");
-                            fullEmailUrl = fullEmailUrl.Replace("%26", "&");
-                            fullEmailUrl = fullEmailUrl.Replace("%25", "%");
+                            pageUrl = pageUrl.Substring(httpIndex, stopIndex - httpIndex);
+                            pageUrl = pageUrl.Replace("%3A", ":");
+                            pageUrl = pageUrl.Replace("%2F", "/");
+                            pageUrl = pageUrl.Replace("%3F", "?");
+                            pageUrl = pageUrl.Replace("%3D", "=");
+                            pageUrl = pageUrl.Replace("&amp;", "&");
+                            pageUrl = pageUrl.Replace("%26", "&");
+                            pageUrl = pageUrl.Replace("%25", "%");
                         }
                         // If the snippet already yielded more than 4 characters of addresses, it
                         // saves them without fetching the page. The fixed strings are stored as
                         // telephone and address.
-                        if (strHtml.Length > 4)
+                        if (snippetEmails.Length > 4)
                         {
-                            SaveCustom("", webSite, strHtml.Replace(",,", ","), "123", "companyAddress");
+                            SaveCustom("", webSite, snippetEmails.Replace(",,", ","), "123", "companyAddress");
                         }
                         else
                         {
 #region "链接里直接获得网站的信息"
                             // Otherwise it downloads the target page through the proxy and takes
                             // the company name from the full HTML.
-                            string htmlCode = HttpWebHandler.GetHtmlContent(fullEmailUrl, Encoding.Default, _proxy);
+                            string htmlCode = HttpWebHandler.GetHtmlContent(pageUrl, Encoding.Default, _proxy);
                             string company = _analyzeNormal.GetCompanyName(htmlCode);
 
-                            string str_Html = htmlCode;
-                            string linkUrl = str_Html;
-                            linkUrl = linkUrl.ToLower();
+                            string pageText = htmlCode;
+                            pageText = pageText.ToLower();
                             // Searching starts at <body when present, so addresses in the head are
                             // skipped; the text was lowercased first.
-                            if (linkUrl.IndexOf("<body") > 0)
+                            if (pageText.IndexOf("<body") > 0)
                             {
-                                linkUrl = linkUrl.Substring(linkUrl.IndexOf("<body"));
+                                pageText = pageText.Substring(pageText.IndexOf("<body"));
                             }
-                            int aindex = linkUrl.IndexOf("@");
+                            int atIndex = pageText.IndexOf("@");
 
                             string strEmail = "";
-                            string linkUrlTemp = "";
-                            string linkUrlTemp2 = "";
-                            if (aindex > 0)
+                            string restText = "";
+                            string restText2 = "";
+                            if (atIndex > 0)
                             {
                                 // Looks at up to four '@' signs, taking a 40-character window from
                                 // 20 before to 20 after each one. Example: '@' at 100 gives
                                 // characters 80 to 119; '@' at 6 gives characters 0 to 25. If '@'
                                 // is within 20 characters of the end, Substring throws and the
                                 // outer catch drops this page's addresses.
-                                linkUrlTemp = linkUrl.Substring(aindex + 20);
-                                linkUrl = linkUrl.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
+                                restText = pageText.Substring(atIndex + 20);
+                                pageText = pageText.Substring(Math.Max(atIndex - 20, 0), Math.Min(atIndex + 20, 40));
 
-                                strEmail = _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
-                                aindex = linkUrlTemp.IndexOf("@");
-                                if (aindex > 0)
+                                strEmail = _analyzeNormal.GetEmailAddress(pageText, _filterRules);
+                                atIndex = restText.IndexOf("@");
+                                if (atIndex > 0)
                                 {
-                                    linkUrlTemp2 = linkUrlTemp.Substring(aindex + 20);
-                                    linkUrl = linkUrlTemp.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
+                                    restText2 = restText.Substring(atIndex + 20);
+                                    pageText = restText.Substring(Math.Max(atIndex - 20, 0), Math.Min(atIndex + 20, 40));
 
                                     // Empty extraction results leave ",," behind, which the
                                     // Replace in the SaveCustom call collapses.
                                     strEmail += ",";
-                                    strEmail += _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
-                                    aindex = linkUrlTemp2.IndexOf("@");
-                                    if (aindex > 0)
+                                    strEmail += _analyzeNormal.GetEmailAddress(pageText, _filterRules);
+                                    atIndex = restText2.IndexOf("@");
+                                    if (atIndex > 0)
                                     {
-                                        linkUrl = linkUrlTemp2.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
-                                        linkUrlTemp2 = linkUrlTemp2.Substring(aindex + 10);
+                                        pageText = restText2.Substring(Math.Max(atIndex - 20, 0), Math.Min(atIndex + 20, 40));
+                                        restText2 = restText2.Substring(atIndex + 10);
                                         strEmail += ",";
-                                        strEmail += _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
-                                        aindex = linkUrlTemp2.IndexOf("@");
-                                        if (aindex > 0)
+                                        strEmail += _analyzeNormal.GetEmailAddress(pageText, _filterRules);
+                                        atIndex = restText2.IndexOf("@");
+                                        if (atIndex > 0)
                                         {
-                                            linkUrl = linkUrlTemp2.Substring(Math.Max(aindex - 20, 0), Math.Min(aindex + 20, 40));
+                                            pageText = restText2.Substring(Math.Max(atIndex - 20, 0), Math.Min(atIndex + 20, 40));
                                             strEmail += ",";
-                                            strEmail += _analyzeNormal.GetEmailAddress(linkUrl, _filterRules);
+                                            strEmail += _analyzeNormal.GetEmailAddress(pageText, _filterRules);
                                         }
                                     }
                                 }
@@ -1016,10 +1011,10 @@ namespace ObvaVex.Spider.Action
             }
             catch { }
             //采集  
-            ThreadParam wordpressThreadParam = new ThreadParam(url, this._statusDelegate);
+            ThreadParam threadParam = new ThreadParam(url, this._statusDelegate);
              try
             {
-            GetCustomInfoAndSave(wordpressThreadParam);
+            GetCustomInfoAndSave(threadParam);
 
             }
             catch
@@ -1068,16 +1063,16 @@ namespace ObvaVex.Spider.Action
                 //去掉网址中的参数,得到网址头部
                 if (url.IndexOf("#") > 0)
                 {
-                    _engineUrlTemp = url.Split(new char[] { '#' })[0] + "search?q={0}&lr={1}&num={2}&start={3}&cr={4}" + "&filter=";
+                    _engineUrlTemplate = url.Split(new char[] { '#' })[0] + "search?q={0}&lr={1}&num={2}&start={3}&cr={4}" + "&filter=";
                 }
                 else
                 {
-                    _engineUrlTemp = url.Split(new char[] { '?' })[0] + "?q={0}&lr={1}&num={2}&start={3}&cr={4}" + "&filter=";
+                    _engineUrlTemplate = url.Split(new char[] { '?' })[0] + "?q={0}&lr={1}&num={2}&start={3}&cr={4}" + "&filter=";
                 }
-                ParameterizedThreadStart theParprepareThreadParam = new ParameterizedThreadStart(GetEnginePage);
+                ParameterizedThreadStart enginePageStart = new ParameterizedThreadStart(GetEnginePage);
                 // The full string, including the "tttttt:" and "xx:" segments, is handed to
                 // GetEnginePage.
-                new Thread(theParprepareThreadParam).Start(url);
+                new Thread(enginePageStart).Start(url);
             }
         }
 
@@ -1105,17 +1100,17 @@ namespace ObvaVex.Spider.Action
                         //不使用随机
                         waittime=5;
                     }
-                    if (g_nSleep == 3816)
+                    if (_sleepToggle == 3816)
                     {
                         //当前休眠时间
                         Thread.Sleep(waittime * 488); 
-                        g_nSleep = 2;
+                        _sleepToggle = 2;
                     }
                     else
                     {
                         //当前休眠时间
                         Thread.Sleep(waittime * 232); 
-                        g_nSleep = 3816;
+                        _sleepToggle = 3816;
                     }
 
                     string theSearchPage = _engineLinks[0];

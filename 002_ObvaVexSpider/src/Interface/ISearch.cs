@@ -32,7 +32,7 @@ namespace ObvaVex.Spider.Interface
         /// Builds a search URL from a template plus language, nation and keyword parts, using the
         /// given encoding.
         /// </summary>
-        String CombineSearchUrl(string urlTempate, string lang, string nation, string keywords,
+        String CombineSearchUrl(string urlTemplate, string lang, string nation, string keywords,
             string full, string onemore, string except, Encoding encoding);
 
         void SetRandomInterval(bool israndom);
