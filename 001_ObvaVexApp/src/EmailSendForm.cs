@@ -232,10 +232,10 @@
                 // collects them.
                 var totalMails = 0;
                 var recipients = new List<string>(_queueTask);
-                var op1 = new Customes_Op();
-                foreach (DataRow dr in op1.Find(null, null).Rows)
+                var customerOp = new Customes_Op();
+                foreach (DataRow dr in customerOp.Find(null, null).Rows)
                 {
-                    var target = op1.ConvertToObject(dr);
+                    var target = customerOp.ConvertToObject(dr);
                     if (string.IsNullOrEmpty(target.Emails)) continue;
                     foreach (var email in target.Emails.Split(','))
                     {
@@ -273,12 +273,11 @@
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     path = sfd.FileName;
-                    var filePath = path;
 
                     try
                     {
-                        File.WriteAllLines(filePath, _queueFail.ToArray(), Encoding.UTF8);
-                        MessageBox.Show("导出成功，路径： " + filePath);
+                        File.WriteAllLines(path, _queueFail.ToArray(), Encoding.UTF8);
+                        MessageBox.Show("导出成功，路径： " + path);
                     }
                     catch
                     {
@@ -330,19 +329,18 @@
                     var op = new MailSet_Op();
                     // Cells[0] is the Id column, so the selected account is reloaded by its
                     // decimal id rather than taken from _mailAccounts.
-                    var mail = op.GetObjectById(Convert.ToDecimal(GridView_Account.SelectedRows[0].Cells[0].Value));
-                    _corpMail = mail;
+                    _corpMail = op.GetObjectById(Convert.ToDecimal(GridView_Account.SelectedRows[0].Cells[0].Value));
                 }
 
                 // 获取客户信息
                 // 发生到发送列表中去
-                var op1 = new Customes_Op();
-                var dataTable = op1.Find(null, null); // 获取用户信息
+                var customerOp = new Customes_Op();
+                var dataTable = customerOp.Find(null, null); // 获取用户信息
                 // 循环从客户信息找出E-MAIL 放到 _queueTask
 
                 foreach (DataRow dr in dataTable.Rows)
                 {
-                    var target = op1.ConvertToObject(dr);
+                    var target = customerOp.ConvertToObject(dr);
 
                     // 处理邮箱数量
                     if (string.IsNullOrEmpty(target.Emails)) continue;
@@ -375,13 +373,13 @@
                 {
                     // Sending runs on its own thread so the window stays responsive; the worker
                     // reaches the UI only through Invoke.
-                    var corpMail = new Thread(SendByCorp);
-                    corpMail.Start();
+                    var corpThread = new Thread(SendByCorp);
+                    corpThread.Start();
                 }
                 else
                 {
-                    var otherMails = new Thread(SendByTurn);
-                    otherMails.Start();
+                    var turnThread = new Thread(SendByTurn);
+                    turnThread.Start();
                 }
 
                 // 启动定时器
@@ -460,11 +458,10 @@
                     {
                         if (_isPushQueue) break;
 
-                        var start = 0;
                         var index = 0;
                         // _queueFinish.Count is how many recipients earlier accounts have already
                         // taken, so it is this account's starting offset into _queueTask.
-                        var msgPerDay = _queueFinish.Count;
+                        var offset = _queueFinish.Count;
                         var acc = _mailAccounts[i];
                         // The account's address selects a mail configuration whose EmailPerDay is
                         // this account's quota for the loop below.
@@ -475,13 +472,13 @@
                             // Example: with quotas of 3 and 3 and 5 recipients, the first account
                             // sends items 0 to 2; the second starts at offset 3 and sends items 3
                             // and 4; at j = 2, 3 + 2 reaches 5, so the queue is marked done.
-                            if ((msgPerDay + j) >= _queueTask.Count)
+                            if ((offset + j) >= _queueTask.Count)
                             {
                                 _isPushQueue = true;
                                 break;
                             }
 
-                            var addr = _queueTask[msgPerDay + j];
+                            var addr = _queueTask[offset + j];
 
                             // index restarts at 0 for each account and wraps at the template
                             // count; with two templates, an account sends t0, t1, t0, and the next
@@ -494,7 +491,6 @@
 
                             if (index >= _mailTemplates.Count)
                                 index = 0;
-                            start++;
                         }
                     }
 
@@ -648,8 +644,7 @@
                 var dataGrid = (DataGridView)sender;
                 // Cells[4] is the EmailAddress column; with MultiSelect off, SelectedRows[0] is
                 // the only selected row, and its address fills the box that company mode requires.
-                var index = dataGrid.SelectedRows[0].Cells[4].Value.ToString();
-                txt_SelectedEmail.Text = index;
+                txt_SelectedEmail.Text = dataGrid.SelectedRows[0].Cells[4].Value.ToString();
             }
 
             #endregion

@@ -598,12 +598,11 @@ namespace ObvaVex.App
                 DataSet set = new DataSet();
                 set.Tables.Add(targetTable);
 
-                string targetPath = path;
                 // RenderXls reports success as a bool, and only that bool chooses which message is
                 // shown.
-                if (XlsHelper.RenderXls(set, targetPath))
+                if (XlsHelper.RenderXls(set, path))
                 {
-                    MessageBox.Show("导出成功，路径： " + targetPath);
+                    MessageBox.Show("导出成功，路径： " + path);
                     return;
                 }
                 else
@@ -769,14 +768,13 @@ namespace ObvaVex.App
             {
                 path = dialog.FileName;
 
-                string targetPath = path;
                 try
                 {
-                    File.WriteAllLines(targetPath, lst.ToArray(), Encoding.UTF8);
+                    File.WriteAllLines(path, lst.ToArray(), Encoding.UTF8);
                     // The file list is cleared only after a successful write, so if the write
                     // fails the selection stays for a retry.
                     list_Attach.Items.Clear();
-                    MessageBox.Show("整合成功，路径： " + targetPath);
+                    MessageBox.Show("整合成功，路径： " + path);
                 }
                 catch
                 {
@@ -862,18 +860,17 @@ namespace ObvaVex.App
             {
                 path = dialog.FileName;
 
-                string targetPath = path;
                 try
                 {
                     // An empty result is still written as an empty file.
-                    File.WriteAllLines(targetPath, lst.ToArray(), Encoding.UTF8);
+                    File.WriteAllLines(path, lst.ToArray(), Encoding.UTF8);
 
                     // The paths are reset only on success, so the same pair can be retried after a
                     // failed write.
                     label_Except_Path1.Text = "";
                     label_Except_Path2.Text = "";
 
-                    MessageBox.Show("移除成功，路径： " + targetPath);
+                    MessageBox.Show("移除成功，路径： " + path);
                 }
                 catch
                 {
@@ -925,13 +922,13 @@ namespace ObvaVex.App
                         string tempname = Path.GetFileNameWithoutExtension(paths[i]);
                         string tempcontent = File.ReadAllText(paths[i]);
 
-                        MailTemplate_Op TempOp = new MailTemplate_Op();
+                        MailTemplate_Op templateOp = new MailTemplate_Op();
                         MailTemplate emailTemp = new MailTemplate();
 
                         emailTemp.TempName = tempname;
                         emailTemp.TempContent = tempcontent;
 
-                        TempOp.InsertObject(emailTemp);
+                        templateOp.InsertObject(emailTemp);
                     }
 
                     UpdateBoundTemplate();

@@ -4,9 +4,9 @@
  * records. Button handlers read the form's controls, turn them into SQL filter strings or engine
  * settings, and pass them to the `*_Op` data classes or to an `ISearch` engine from `Router`.
  * While an engine runs, the `engine` or `engineFull` field is non-null; a 5-second timer keeps
- * reloading the grid, and the engine reports progress through `UpdateStatus` or `UpdateStatus2`.
- * Those callbacks clear the field and re-enable the submit button when the task finishes or is
- * stopped. The paging fields `_curPage`, `_pageCount` and `_recordCount` are shared by the page
+ * reloading the grid, and the engine reports progress through `UpdateStatus` or
+ * `UpdateFullSiteStatus`. Those callbacks clear the field and re-enable the submit button when the
+ * task finishes or is stopped. The paging fields `_curPage`, `_pageCount` and `_recordCount` are shared by the page
  * buttons and `LoadEmailList`, which must run after every change to them.
  */
 using System;
@@ -70,7 +70,7 @@ namespace ObvaVex.App
 
         /// <summary>
         /// Engine for the full-site crawl. It follows the same life cycle as `engine`, but is
-        /// cleared by `UpdateStatus2`.
+        /// cleared by `UpdateFullSiteStatus`.
         /// </summary>
         private ISearch engineFull;
 
@@ -163,24 +163,24 @@ namespace ObvaVex.App
 
             // Builds one e-mail "contains" filter rule from each comma-separated entry in the
             // full-site exclusion box, with full-width commas first turned into ASCII ones.
-            List<FilterRule> list2 = new List<FilterRule>();
+            List<FilterRule> filters = new List<FilterRule>();
             if (!string.IsNullOrEmpty(this.txt_Full_Except.Text))
             {
                 char[] separator = new char[] { ',' };
-                foreach (string str2 in this.txt_Full_Except.Text.Trim().Replace("，", ",").Split(separator))
+                foreach (string word in this.txt_Full_Except.Text.Trim().Replace("，", ",").Split(separator))
                 {
-                    list2.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, str2.Trim()));
+                    filters.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, word.Trim()));
                 }
             }
             Encoding encoding = Encoding.UTF8;
             // A new full-site engine is created on every submit. The URL and page count go to
             // `CombineSearchUrl`, and `Init` receives the trimmed URL, the filters and
-            // `UpdateStatus2` as its progress callback.
+            // `UpdateFullSiteStatus` as its progress callback.
             this.engineFull = Router.InitEngine(EngineType.FullSite);
             this.engineFull.CombineSearchUrl(this.txt_Full_Url.Text, this.txt_Full_Page.Text, null, null, null, null, null, encoding);
-            this.engineFull.Init(this.txt_Full_Url.Text.Trim(), list2, null, encoding, true, new SearchHandler.EngineTaskDelegate(this.UpdateStatus2));
-            // The submit button stays disabled and shows its "down" image until `UpdateStatus2` or
-            // Stop re-enables it.
+            this.engineFull.Init(this.txt_Full_Url.Text.Trim(), filters, null, encoding, true, new SearchHandler.EngineTaskDelegate(this.UpdateFullSiteStatus));
+            // The submit button stays disabled and shows its "down" image until
+            // `UpdateFullSiteStatus` or Stop re-enables it.
             this.btn_Full_Submit.Enabled = false;
             this.ChangeButtonSkin(this.btn_Full_Submit, false, null);
         }
@@ -243,7 +243,7 @@ namespace ObvaVex.App
             {
                 try
                 {
-                    this.engineFull.StopTask(new SearchHandler.EngineTaskDelegate(this.UpdateStatus2));
+                    this.engineFull.StopTask(new SearchHandler.EngineTaskDelegate(this.UpdateFullSiteStatus));
                     this.engineFull = null;
                     this.btn_Full_Submit.Enabled = true;
                     this.ChangeButtonSkin(this.btn_Full_Submit, true, null);
@@ -280,9 +280,9 @@ namespace ObvaVex.App
                 this.ProcessLUser();
                 try
                 {
-                    // The text " mail" is appended to the user's keyword inside `TestSearch`. An
+                    // The text " mail" is appended to the user's keyword inside `StartSearch`. An
                     // exception while starting the search drops the engine and is shown.
-                    this.TestSearch(" mail");
+                    this.StartSearch(" mail");
                 }
                 catch (Exception exception)
                 {
@@ -301,76 +301,70 @@ namespace ObvaVex.App
             // The menu spans the inner width, which is the form width minus the left and right
             // frame parts.
             this.panel_Menu.Width = (base.Width - base.CenterLeft.Width) - base.CenterRight.Width;
-            Point location = this.panel_Left.Location;
-            location.Y = this.panel_Menu.Location.Y + this.panel_Menu.Height;
-            this.panel_Left.Location = location;
-            Point point2 = this.panel_Right.Location;
-            point2.Y = this.panel_Menu.Location.Y + this.panel_Menu.Height;
-            this.panel_Right.Location = point2;
+            Point leftLocation = this.panel_Left.Location;
+            leftLocation.Y = this.panel_Menu.Location.Y + this.panel_Menu.Height;
+            this.panel_Left.Location = leftLocation;
+            Point rightLocation = this.panel_Right.Location;
+            rightLocation.Y = this.panel_Menu.Location.Y + this.panel_Menu.Height;
+            this.panel_Right.Location = rightLocation;
             // The left panel fills the height between the top and bottom frame parts, below the
             // menu, with 3 pixels to spare. The right panel is given the same height.
             this.panel_Left.Height = ((base.Height - base.TopMiddle.Height) - base.BottomMiddle.Height) - this.panel_Menu.Height - 3;
             this.panel_Right.Height = this.panel_Left.Height;
-            // The right panel takes the remaining inner width after the left panel, less 0x12 (18)
+            // The right panel takes the remaining inner width after the left panel, less 18
             // pixels.
-            this.panel_Right.Width = (((base.Width - base.CenterLeft.Width) - base.CenterRight.Width) - this.panel_Left.Width) - 0x12;
-            Point point3 = this.panel_Right_List.Location;
-            Point point4 = new Point {
-                X = point3.X,
-                Y = point3.Y + this.panel_Right_List.Height + 3
-            };
-            Point point5 = this.groupBox_Advanced.Location;
+            this.panel_Right.Width = (((base.Width - base.CenterLeft.Width) - base.CenterRight.Width) - this.panel_Left.Width) - 18;
+            Point advancedLocation = this.groupBox_Advanced.Location;
             // The advanced-settings group stretches from its own top to 2 pixels above the bottom
             // of the left panel.
-            this.groupBox_Advanced.Height = (this.panel_Left.Height - point5.Y) - 2;
-            Point point6 = this.panel_Menu.Location;
+            this.groupBox_Advanced.Height = (this.panel_Left.Height - advancedLocation.Y) - 2;
+            Point sendLocation = this.panel_Menu.Location;
             // Menu buttons are placed right to left. The first sits at menu width − 50 − 42, and
             // each label sits 5 pixels left of its button. With a menu width of 958, this gives
             // `Ibtn_EmailSend` X = 866 and its label X = 861.
-            point6.X = (this.panel_Menu.Width - 50) - 0x2a;
-            point6.Y = this.Ibtn_EmailSend.Location.Y;
-            this.Ibtn_EmailSend.Location = point6;
-            point6.X -= 5;
-            point6.Y = this.label_EmailSend.Location.Y;
-            this.label_EmailSend.Location = point6;
+            sendLocation.X = (this.panel_Menu.Width - 50) - 42;
+            sendLocation.Y = this.Ibtn_EmailSend.Location.Y;
+            this.Ibtn_EmailSend.Location = sendLocation;
+            sendLocation.X -= 5;
+            sendLocation.Y = this.label_EmailSend.Location.Y;
+            this.label_EmailSend.Location = sendLocation;
             // Each next button goes 45 + 42 = 87 pixels left of the previous label's X. Continuing
             // the 958 example gives 774 (import), 682 (settings), 590 (export text), 498 (export
             // Excel) and 406 (translate).
-            Point point7 = new Point(((point6.X - 0x2d) - 0x2a), this.Ibtn_ImportXls.Location.Y);
-            this.Ibtn_ImportXls.Location = point7;
-            point7.X -= 5;
-            point7.Y = this.label_ImportXls.Location.Y;
-            this.label_ImportXls.Location = point7;
-            Point point8 = new Point(((point7.X - 0x2d) - 0x2a), this.Ibtn_EmailSetting.Location.Y);
-            this.Ibtn_EmailSetting.Location = point8;
-            point8.X -= 5;
-            point8.Y = this.label_EmailSend.Location.Y;
-            this.label_EmailSetting.Location = point8;
-            Point point9 = new Point(((point8.X - 0x2d) - 0x2a), this.Ibtn_ExportTxt.Location.Y);
-            this.Ibtn_ExportTxt.Location = point9;
-            point9.X -= 5;
-            point9.Y = this.label_ExportXls.Location.Y;
-            this.label_ExportTxt.Location = point9;
-            Point point10 = new Point(((point9.X - 0x2d) - 0x2a), this.Ibtn_ExportXls.Location.Y);
-            this.Ibtn_ExportXls.Location = point10;
-            point10.X -= 5;
-            point10.Y = this.label_ExportXls.Location.Y;
-            this.label_ExportXls.Location = point10;
-            Point point11 = new Point(((point10.X - 0x2d) - 0x2a), this.Ibtn_ExportXls.Location.Y);
+            Point importLocation = new Point(((sendLocation.X - 45) - 42), this.Ibtn_ImportXls.Location.Y);
+            this.Ibtn_ImportXls.Location = importLocation;
+            importLocation.X -= 5;
+            importLocation.Y = this.label_ImportXls.Location.Y;
+            this.label_ImportXls.Location = importLocation;
+            Point settingLocation = new Point(((importLocation.X - 45) - 42), this.Ibtn_EmailSetting.Location.Y);
+            this.Ibtn_EmailSetting.Location = settingLocation;
+            settingLocation.X -= 5;
+            settingLocation.Y = this.label_EmailSend.Location.Y;
+            this.label_EmailSetting.Location = settingLocation;
+            Point exportTxtLocation = new Point(((settingLocation.X - 45) - 42), this.Ibtn_ExportTxt.Location.Y);
+            this.Ibtn_ExportTxt.Location = exportTxtLocation;
+            exportTxtLocation.X -= 5;
+            exportTxtLocation.Y = this.label_ExportXls.Location.Y;
+            this.label_ExportTxt.Location = exportTxtLocation;
+            Point exportXlsLocation = new Point(((exportTxtLocation.X - 45) - 42), this.Ibtn_ExportXls.Location.Y);
+            this.Ibtn_ExportXls.Location = exportXlsLocation;
+            exportXlsLocation.X -= 5;
+            exportXlsLocation.Y = this.label_ExportXls.Location.Y;
+            this.label_ExportXls.Location = exportXlsLocation;
+            Point translateLocation = new Point(((exportXlsLocation.X - 45) - 42), this.Ibtn_ExportXls.Location.Y);
             // Unlike the other labels, the translate label keeps the button's X with no 5-pixel
             // shift.
-            this.Ibtn_Translate.Location = point11;
-            point11.X = point11.X;
-            point11.Y = this.label_Translate.Location.Y;
-            this.label_Translate.Location = point11;
-            int num = this.panel_Right_List.Width;
+            this.Ibtn_Translate.Location = translateLocation;
+            translateLocation.Y = this.label_Translate.Location.Y;
+            this.label_Translate.Location = translateLocation;
+            int listWidth = this.panel_Right_List.Width;
             // Column widths are 5%, 30%, 35% and 30% of the list panel width. For a width of 744
             // they come to 37, 223, 260 and 223, after `Convert.ToInt32` rounds to the nearest
             // integer.
-            this.CbxColumn.Width = Convert.ToInt32((double) (num * 0.05));
-            this.CompanyName.Width = Convert.ToInt32((double) (num * 0.3));
-            this.Emails.Width = Convert.ToInt32((double) (num * 0.35));
-            this.WebSiteUrl.Width = Convert.ToInt32((double) (num * 0.3));
+            this.CbxColumn.Width = Convert.ToInt32(listWidth * 0.05);
+            this.CompanyName.Width = Convert.ToInt32(listWidth * 0.3);
+            this.Emails.Width = Convert.ToInt32(listWidth * 0.35);
+            this.WebSiteUrl.Width = Convert.ToInt32(listWidth * 0.3);
         }
 
         /// <summary>
@@ -555,7 +549,7 @@ namespace ObvaVex.App
                 string orderBy = "AddTime desc";
                 if (!string.IsNullOrEmpty(this.combo_EmailOrder.Text))
                 {
-                    string str2 = this.cbx_EmailOrderDesc.Checked ? " desc" : " asc";
+                    string direction = this.cbx_EmailOrderDesc.Checked ? " desc" : " asc";
                     string text = this.combo_EmailOrder.Text;
                     if (text != null)
                     {
@@ -563,24 +557,24 @@ namespace ObvaVex.App
                         {
                             if (text == "网址")
                             {
-                                orderBy = "WebSiteUrl" + str2;
+                                orderBy = "WebSiteUrl" + direction;
                             }
                             else if (text == "公司")
                             {
-                                orderBy = "CompanyName" + str2;
+                                orderBy = "CompanyName" + direction;
                             }
                             else if (text == "邮箱")
                             {
-                                orderBy = "Emails" + str2;
+                                orderBy = "Emails" + direction;
                             }
                             else if (text == "引擎")
                             {
-                                orderBy = "FromEngine" + str2;
+                                orderBy = "FromEngine" + direction;
                             }
                         }
                         else
                         {
-                            orderBy = "AddTime" + str2;
+                            orderBy = "AddTime" + direction;
                         }
                     }
                 }
@@ -602,13 +596,12 @@ namespace ObvaVex.App
 
                 DataSet ds = new DataSet();
                 ds.Tables.Add(dt);
-                string file = fileName;
                 // `XlsHelper.RenderXls` returns false on failure, and the user is then told to
                 // check folder permissions.
-                bool result = XlsHelper.RenderXls(ds, file);
+                bool result = XlsHelper.RenderXls(ds, fileName);
                 if (result)
                 {
-                    MessageBox.Show("导出成功，路径： " + file);
+                    MessageBox.Show("导出成功，路径： " + fileName);
                     return;
                 }
                 else
@@ -652,13 +645,12 @@ namespace ObvaVex.App
                     }
                 }
 
-                string path = fileName;
                 try
                 {
                     // Any write error, such as a denied path, is caught and reported as an export
                     // failure.
-                    File.WriteAllLines(path, list.ToArray(), Encoding.UTF8);
-                    MessageBox.Show("导出成功，路径： " + path);
+                    File.WriteAllLines(fileName, list.ToArray(), Encoding.UTF8);
+                    MessageBox.Show("导出成功，路径： " + fileName);
                 }
                 catch
                 {
@@ -796,14 +788,14 @@ namespace ObvaVex.App
             // Accepts either a name@domain address with a 2–4 letter or 1–3 digit last label, or
             // an address whose domain is a bracketed IPv4 prefix.
             Regex aMailReg = new Regex(@"([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)", RegexOptions.IgnoreCase);
-            string str2 = "";
+            string emails = "";
             MatchCollection mc = aMailReg.Matches(html);
             foreach (Match match in mc)
             {
-                str2 = str2 + ((str2.Length == 0) ? "" : ",") + match.Value;
+                emails = emails + ((emails.Length == 0) ? "" : ",") + match.Value;
             }
             html = tmpHtml;
-            return str2;
+            return emails;
         }
 
         private void GetNationsByEngine()
@@ -1009,27 +1001,27 @@ namespace ObvaVex.App
                         List<string> list = new List<string>();
                         // Text files are read with the system default code page. Every non-empty
                         // line is trimmed and treated as one address.
-                        string[] strArray = File.ReadAllLines(fileName, Encoding.Default);
-                        foreach (string str3 in strArray)
+                        string[] lines = File.ReadAllLines(fileName, Encoding.Default);
+                        foreach (string line in lines)
                         {
-                            if (!string.IsNullOrEmpty(str3))
+                            if (!string.IsNullOrEmpty(line))
                             {
-                                list.Add(str3.Trim());
+                                list.Add(line.Trim());
                             }
                         }
                         // Duplicates are removed by `CommonHelper.RemoveDoubleEmail` before the
                         // addresses are joined with commas.
                         list = CommonHelper.RemoveDoubleEmail(list);
-                        string str4 = "";
-                        foreach (string str5 in list)
+                        string emails = "";
+                        foreach (string email in list)
                         {
-                            if (str4 == "")
+                            if (emails == "")
                             {
-                                str4 = str4 + str5;
+                                emails = emails + email;
                             }
                             else
                             {
-                                str4 = str4 + "," + str5;
+                                emails = emails + "," + email;
                             }
                         }
                         Customes customes = new Customes();
@@ -1038,7 +1030,7 @@ namespace ObvaVex.App
                         // the next.
                         customes.WebSiteUrl = "Import_" + DateTime.Now.Ticks;
                         customes.AddTime = DateTime.Now;
-                        customes.Emails = str4;
+                        customes.Emails = emails;
                         // `InsertObject` must return 1 for success. An exception on the text
                         // path is reported as a failed import too.
                         if (new Customes_Op().InsertObject(customes) == 1)
@@ -1125,31 +1117,31 @@ namespace ObvaVex.App
                     try
                     {
                         List<string> list = new List<string>();
-                        string[] strArray = File.ReadAllLines(fileName, Encoding.Default);
-                        foreach (string str3 in strArray)
+                        string[] lines = File.ReadAllLines(fileName, Encoding.Default);
+                        foreach (string line in lines)
                         {
-                            if (!string.IsNullOrEmpty(str3))
+                            if (!string.IsNullOrEmpty(line))
                             {
-                                list.Add(str3.Trim());
+                                list.Add(line.Trim());
                             }
                         }
                         list = CommonHelper.RemoveDoubleEmail(list);
-                        string str4 = "";
-                        foreach (string str5 in list)
+                        string emails = "";
+                        foreach (string email in list)
                         {
-                            if (str4 == "")
+                            if (emails == "")
                             {
-                                str4 = str4 + str5;
+                                emails = emails + email;
                             }
                             else
                             {
-                                str4 = str4 + "," + str5;
+                                emails = emails + "," + email;
                             }
                         }
                         Customes customes = new Customes();
                         customes.WebSiteUrl = "Import_" + DateTime.Now.Ticks;
                         customes.AddTime = DateTime.Now;
-                        customes.Emails = str4;
+                        customes.Emails = emails;
                         if (new Customes_Op().InsertObject(customes) == 1)
                         {
                             this.LoadEmailList();
@@ -1181,13 +1173,13 @@ namespace ObvaVex.App
         {
             // Fills the engine, language and advanced-country combos from the configuration
             // tables, sorted by Chinese name, then restores the saved keyword.
-            Engine_Op op = new Engine_Op();
-            DataTable table = op.Find(null, "NameChs asc");
+            Engine_Op engineOp = new Engine_Op();
+            DataTable table = engineOp.Find(null, "NameChs asc");
             DataRow[] rowArray = table.Select("1=1", "NameChs asc");
             foreach (DataRow row in rowArray)
             {
-                Engine engine = op.ConvertToObject(row);
-                this.combo_Set_Engine.Items.Add(new ComboBoxItem(engine.NameChs, engine.NameEn));
+                Engine engineConfig = engineOp.ConvertToObject(row);
+                this.combo_Set_Engine.Items.Add(new ComboBoxItem(engineConfig.NameChs, engineConfig.NameEn));
             }
             if (table.Rows.Count > 0)
             {
@@ -1195,22 +1187,22 @@ namespace ObvaVex.App
                 // country combo through `GetNationsByEngine`.
                 this.combo_Set_Engine.SelectedIndex = 0;
             }
-            Language_Op op2 = new Language_Op();
-            rowArray = op2.Find(null, "ChsName asc").Select("1=1", "ChsName asc");
-            foreach (DataRow row2 in rowArray)
+            Language_Op languageOp = new Language_Op();
+            rowArray = languageOp.Find(null, "ChsName asc").Select("1=1", "ChsName asc");
+            foreach (DataRow row in rowArray)
             {
-                Language language = op2.ConvertToObject(row2);
+                Language language = languageOp.ConvertToObject(row);
                 this.combo_Set_Language.Items.Add(new ComboBoxItem(language.ChsName, language.LangName));
             }
             // English is inserted at index 0 and then the blank item is inserted at index 0, so
             // the final order is blank, English, then the table's languages.
             this.combo_Set_Language.Items.Insert(0, new ComboBoxItem("英语", "en"));
             this.combo_Set_Language.Items.Insert(0, new ComboBoxItem("", ""));
-            Nation_Op op3 = new Nation_Op();
-            rowArray = op3.Find(null, "NameChs asc").Select("1=1", "NameChs asc");
-            foreach (DataRow row3 in rowArray)
+            Nation_Op nationOp = new Nation_Op();
+            rowArray = nationOp.Find(null, "NameChs asc").Select("1=1", "NameChs asc");
+            foreach (DataRow row in rowArray)
             {
-                Nation nation = op3.ConvertToObject(row3);
+                Nation nation = nationOp.ConvertToObject(row);
                 this.combo_SetAdv_Nation.Items.Add(new ComboBoxItem(nation.NameChs, nation.NameEn));
             }
             this.ReadUser();
@@ -1240,7 +1232,7 @@ namespace ObvaVex.App
             string orderBy = "AddTime desc";
             if (!string.IsNullOrEmpty(this.combo_EmailOrder.Text))
             {
-                string str2 = this.cbx_EmailOrderDesc.Checked ? " desc" : " asc";
+                string direction = this.cbx_EmailOrderDesc.Checked ? " desc" : " asc";
                 string text = this.combo_EmailOrder.Text;
                 if (text != null)
                 {
@@ -1248,24 +1240,24 @@ namespace ObvaVex.App
                     {
                         if (text == "网址")
                         {
-                            orderBy = "WebSiteUrl" + str2;
+                            orderBy = "WebSiteUrl" + direction;
                         }
                         else if (text == "公司")
                         {
-                            orderBy = "CompanyName" + str2;
+                            orderBy = "CompanyName" + direction;
                         }
                         else if (text == "邮箱")
                         {
-                            orderBy = "Emails" + str2;
+                            orderBy = "Emails" + direction;
                         }
                         else if (text == "引擎")
                         {
-                            orderBy = "FromEngine" + str2;
+                            orderBy = "FromEngine" + direction;
                         }
                     }
                     else
                     {
-                        orderBy = "AddTime" + str2;
+                        orderBy = "AddTime" + direction;
                     }
                 }
             }
@@ -1352,7 +1344,7 @@ namespace ObvaVex.App
 
 
             // In the normal window state, the form is set to 980 wide when the working area is
-            // wider than 0x400 (1024) pixels, and 698 high when the working area is taller than
+            // wider than 1024 pixels, and 698 high when the working area is taller than
             // 700. Otherwise the current size is kept.
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -1363,7 +1355,7 @@ namespace ObvaVex.App
                 {
                     height = 698;
                 }
-                if (Screen.PrimaryScreen.WorkingArea.Width > 0x400)
+                if (Screen.PrimaryScreen.WorkingArea.Width > 1024)
                 {
                     width = 980;
                 }
@@ -1389,7 +1381,7 @@ namespace ObvaVex.App
         {
             // Draws a 1-pixel border in a light colour on the left, top and bottom, with a darker
             // right edge.
-            ControlPaint.DrawBorder(e.Graphics, this.panel_Left.ClientRectangle, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(0x9d, 0xaf, 0xc3), 1, ButtonBorderStyle.Solid, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, this.panel_Left.ClientRectangle, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(157, 175, 195), 1, ButtonBorderStyle.Solid, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid);
         }
 
         private void panel_Menu_Paint(object sender, PaintEventArgs e)
@@ -1408,7 +1400,7 @@ namespace ObvaVex.App
         private void panel_Right_Paint(object sender, PaintEventArgs e)
         {
             // Draws a 1-pixel border in the same light colour on all four sides.
-            ControlPaint.DrawBorder(e.Graphics, this.panel_Right.ClientRectangle, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(0xed, 0xee, 240), 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, this.panel_Right.ClientRectangle, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid, Color.FromArgb(237, 238, 240), 1, ButtonBorderStyle.Solid);
         }
 
         /// <summary>
@@ -1431,26 +1423,26 @@ namespace ObvaVex.App
                 else
                 {
                     char[] separator = new char[] { '|' };
-                    string[] strArray = innerText.Split(separator);
-                    string str2 = "";
-                    if (strArray.Length > 0)
+                    string[] fields = innerText.Split(separator);
+                    string newText = "";
+                    if (fields.Length > 0)
                     {
-                        str2 = str2 + strArray[0] + "|";
+                        newText = newText + fields[0] + "|";
                     }
                     else
                     {
-                        str2 = str2 + "|";
+                        newText = newText + "|";
                     }
-                    if (strArray.Length > 1)
+                    if (fields.Length > 1)
                     {
-                        str2 = str2 + strArray[1] + "|";
+                        newText = newText + fields[1] + "|";
                     }
                     else
                     {
-                        str2 = str2 + "|";
+                        newText = newText + "|";
                     }
-                    str2 = str2 + this.txt_Set_Keyword.Text.Trim();
-                    document.LastChild.InnerText = str2;
+                    newText = newText + this.txt_Set_Keyword.Text.Trim();
+                    document.LastChild.InnerText = newText;
                 }
                 document.Save(Path.Combine(Environment.CurrentDirectory, "QuickSys.config"));
             }
@@ -1542,18 +1534,18 @@ namespace ObvaVex.App
             MessageBox.Show(XlsHelper.RenderXls(ds, strFileName).ToString());
         }
 
-        private void TestSearch(string strMykey)
+        private void StartSearch(string keywordSuffix)
         {
             // The engine combo's value is parsed case-insensitively into `EngineType`. A value
             // with no matching enum member makes `Enum.Parse` throw, which `btn_Submit_Click`
             // shows.
-            ComboBoxItem box = (ComboBoxItem)this.combo_Set_Engine.SelectedItem;
-            EngineType type = (EngineType)Enum.Parse(typeof(EngineType), box.Value.ToString(), true);
+            ComboBoxItem engineItem = (ComboBoxItem)this.combo_Set_Engine.SelectedItem;
+            EngineType type = (EngineType)Enum.Parse(typeof(EngineType), engineItem.Value.ToString(), true);
             this.engine = Router.InitEngine(type);
             EngineNation_Op op = new EngineNation_Op();
             // Looks up the URL and encoding configuration for this engine and country pair. With
             // no row, the engine is dropped, a message is shown and no task starts.
-            DataTable table = op.Find("EngineName='" + box.Value.ToString() + "' and NationName='" + ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString() + "'", null);
+            DataTable table = op.Find("EngineName='" + engineItem.Value.ToString() + "' and NationName='" + ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString() + "'", null);
             if (table.Rows.Count == 0)
             {
                 this.engine = null;
@@ -1561,18 +1553,17 @@ namespace ObvaVex.App
             }
             else
             {
-                EngineNation nation = op.ConvertToObject(table.Rows[0]);
+                EngineNation engineNation = op.ConvertToObject(table.Rows[0]);
                 // The page encoding named in the config row is used both to build the URL and by
                 // the engine.
-                Encoding d = Encoding.GetEncoding(nation.Encoding);
-                string nationName = "";
-                nationName = ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString();
-                string str3 = "";
+                Encoding encoding = Encoding.GetEncoding(engineNation.Encoding);
+                string nationName = ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString();
+                string timeLimit = "";
                 // When the month-limit box is checked, a fixed query fragment is appended to the
                 // default URL.
                 if (cbx_Set_MonthLimit.Checked)
                 {
-                    str3 = "&tbs=,qdr:m";
+                    timeLimit = "&tbs=,qdr:m";
                 }
 
                 string exceptString = "";
@@ -1585,41 +1576,41 @@ namespace ObvaVex.App
 
                 // Builds the search URL from the base URL, language value, country value, keyword
                 // plus suffix, exact phrase, optional words, exclusions and encoding.
-                string homeUrl = this.engine.CombineSearchUrl(nation.UrlDefault + str3, ((ComboBoxItem)this.combo_Set_Language.SelectedItem).Value.ToString(), nationName, this.txt_Set_Keyword.Text.Trim() + strMykey, this.txt_SetAdv_Full.Text.Trim(), this.txt_SetAdv_More.Text.Trim(), exceptString, d);
-                List<FilterRule> list = new List<FilterRule>();
+                string homeUrl = this.engine.CombineSearchUrl(engineNation.UrlDefault + timeLimit, ((ComboBoxItem)this.combo_Set_Language.SelectedItem).Value.ToString(), nationName, this.txt_Set_Keyword.Text.Trim() + keywordSuffix, this.txt_SetAdv_Full.Text.Trim(), this.txt_SetAdv_More.Text.Trim(), exceptString, encoding);
+                List<FilterRule> filters = new List<FilterRule>();
                 // Three fixed "contains" filters always apply. Entries from the user's exclusion
                 // box are added after them, with full-width commas first turned into ASCII ones.
-                list.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "rating@mail.ru"));
-                list.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "@apps.messenger.live.com"));
-                list.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, ".jpg"));
+                filters.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "rating@mail.ru"));
+                filters.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, "@apps.messenger.live.com"));
+                filters.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, ".jpg"));
                 if (!string.IsNullOrEmpty(this.txt_SetAdv_EmailExcept.Text))
                 {
                     char[] separator = new char[] { ',' };
-                    foreach (string str5 in this.txt_SetAdv_EmailExcept.Text.Trim().Replace("，", ",").Split(separator))
+                    foreach (string word in this.txt_SetAdv_EmailExcept.Text.Trim().Replace("，", ",").Split(separator))
                     {
-                        list.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, str5.Trim()));
+                        filters.Add(new FilterRule(FilterType.EmailFilter, FilterCondition.Contain, word.Trim()));
                     }
                 }
                 // Contact-page keywords come from the `SpideConfig` table. Each entry in the
                 // extension box adds one more config named "Contact". These are the same kind of
                 // keyword list that `GetContactPageUrl` matches against anchors.
-                List<SpideConfig> list2 = new List<SpideConfig>();
-                SpideConfig_Op op2 = new SpideConfig_Op();
-                table = op2.Find(null, null);
+                List<SpideConfig> contactConfigs = new List<SpideConfig>();
+                SpideConfig_Op spideConfigOp = new SpideConfig_Op();
+                table = spideConfigOp.Find(null, null);
                 foreach (DataRow row in table.Rows)
                 {
-                    SpideConfig config = op2.ConvertToObject(row);
-                    list2.Add(config);
+                    SpideConfig config = spideConfigOp.ConvertToObject(row);
+                    contactConfigs.Add(config);
                 }
                 if (!string.IsNullOrEmpty(this.txt_SetAdv_Extend.Text))
                 {
-                    char[] chArray2 = new char[] { ',' };
-                    foreach (string str6 in this.txt_SetAdv_Extend.Text.Trim().Replace("，", ",").Split(chArray2))
+                    char[] separator = new char[] { ',' };
+                    foreach (string keyword in this.txt_SetAdv_Extend.Text.Trim().Replace("，", ",").Split(separator))
                     {
-                        SpideConfig config2 = new SpideConfig();
-                        config2.Keywords = str6.Trim();
-                        config2.SpideName = "Contact";
-                        list2.Add(config2);
+                        SpideConfig extraConfig = new SpideConfig();
+                        extraConfig.Keywords = keyword.Trim();
+                        extraConfig.SpideName = "Contact";
+                        contactConfigs.Add(extraConfig);
                     }
                 }
                 if (this.cbx_SetAdv_ThreadInterval.Checked)
@@ -1644,7 +1635,7 @@ namespace ObvaVex.App
                 homeUrl += ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).ToString();
                 homeUrl += "xx:";
                 homeUrl += ((ComboBoxItem)this.combo_Set_Nation.SelectedItem).Value.ToString();
-                this.engine.Init(homeUrl, list, list2, d, true, new SearchHandler.EngineTaskDelegate(this.UpdateStatus));
+                this.engine.Init(homeUrl, filters, contactConfigs, encoding, true, new SearchHandler.EngineTaskDelegate(this.UpdateStatus));
                 // Disables the button and the speed box until `UpdateStatus` or Stop resets them.
                 this.btn_Set_Submit.Enabled = false;
                 this.chkFastSpeed.Enabled = false;
@@ -1722,7 +1713,7 @@ namespace ObvaVex.App
             }
         }
 
-        public void UpdateStatus2(string status)
+        public void UpdateFullSiteStatus(string status)
         {
             // Same pattern as `UpdateStatus`, applied to `engineFull`, `label_Full_Status` and the
             // full-site submit button.
@@ -1730,7 +1721,7 @@ namespace ObvaVex.App
             {
                 if (this.InvokeRequired)
                 {
-                    MyInvokeDelegate method = new MyInvokeDelegate(this.UpdateStatus2);
+                    MyInvokeDelegate method = new MyInvokeDelegate(this.UpdateFullSiteStatus);
                     object[] args = new object[] { status };
                     this.Invoke(method, args);
                 }
@@ -1786,8 +1777,8 @@ namespace ObvaVex.App
         }
 
         /// <summary>
-        /// Has the same signature as `UpdateStatus` and `UpdateStatus2`, so either can be passed to
-        /// `Invoke` to re-enter itself on the UI thread.
+        /// Has the same signature as `UpdateStatus` and `UpdateFullSiteStatus`, so either can be
+        /// passed to `Invoke` to re-enter itself on the UI thread.
         /// </summary>
         private delegate void MyInvokeDelegate(string name);
     }
