@@ -305,7 +305,6 @@ namespace ObvaVex.Helper
         /// <returns>返回受影响的行数</returns>
         public int ExecuteNonQuery(string commandTextOrProcedureName, CommandType commandType, bool isNewConnection)
         {
-            int result = 0;
             if (isNewConnection)
             {
                 using (SQLiteConnection Conn = new SQLiteConnection(ConnString))
@@ -315,8 +314,7 @@ namespace ObvaVex.Helper
                         Comm = BuildSqlCommand(commandTextOrProcedureName, commandType, Conn);
                         Conn.Open();
                         // The count is the number of rows changed as reported by SQLite.
-                        result = Comm.ExecuteNonQuery();
-                        return result;
+                        return Comm.ExecuteNonQuery();
                     }
                     catch (Exception err)
                     {
@@ -334,8 +332,7 @@ namespace ObvaVex.Helper
                 {
                     OpenConn();
                     Comm = BuildSqlCommand(commandTextOrProcedureName, commandType);
-                    result = Comm.ExecuteNonQuery();
-                    return result;
+                    return Comm.ExecuteNonQuery();
                 }
                 catch (Exception err)
                 {
