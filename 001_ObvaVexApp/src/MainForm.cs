@@ -6,8 +6,8 @@
  * While an engine runs, the `engine` or `engineFull` field is non-null; a 5-second timer keeps
  * reloading the grid, and the engine reports progress through `UpdateStatus` or
  * `UpdateFullSiteStatus`. Those callbacks clear the field and re-enable the submit button when the
- * task finishes or is stopped. The paging fields `_curPage`, `_pageCount` and `_recordCount` are shared by the page
- * buttons and `LoadEmailList`, which must run after every change to them.
+ * task finishes or is stopped. The paging fields `_curPage`, `_pageCount` and `_recordCount` are
+ * shared by the page buttons and `LoadEmailList`, which must run after every change to them.
  */
 using System;
 using System.Data;

@@ -1,10 +1,10 @@
 /*
  * Parses search-result HTML by finding fixed markup markers. GetPageCount reads the number in the
  * result-count area. GetResultUrl and GetResultUrlBing cut successive marker-to-terminator slices
- * out of the page and strip inline formatting tags. GetResultUrlByRegex narrows the page to the first
- * matching ordered list, then takes one link per result heading; every regex there goes through
- * AsyncRegex, so one call can stall only for the set timeout. GetResultUrlAd always yields an
- * empty list.
+ * out of the page and strip inline formatting tags. GetResultUrlByRegex narrows the page to the
+ * first matching ordered list, then takes one link per result heading; every regex there goes
+ * through AsyncRegex, so one call can stall only for the set timeout. GetResultUrlAd always yields
+ * an empty list.
  */
 using System;
 using System.Collections.Generic;
